@@ -1,0 +1,11 @@
+using LibBase.Base;
+using LibBase.Controles.Layout;
+
+namespace LibBase.Ambiente
+{
+    public interface IConfiguracoesAmbiente
+    {
+        eLayout Layout { get; }
+        IAtributosMap OutrosDados { get; }
+    }
+}

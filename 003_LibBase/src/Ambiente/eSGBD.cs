@@ -1,0 +1,8 @@
+namespace LibBase.Ambiente
+{
+    public enum eSGBD
+    {
+        SqlServer,
+        MySql
+    }
+}

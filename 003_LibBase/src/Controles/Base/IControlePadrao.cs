@@ -1,0 +1,7 @@
+namespace LibBase.Controles.Base
+{
+    internal interface IControlePadrao
+    {
+        bool IniciarDesabilitado { get; set; }
+    }
+}

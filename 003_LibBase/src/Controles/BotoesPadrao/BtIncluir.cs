@@ -1,0 +1,43 @@
+using System;
+
+using LibBase.Controles.Layout;
+
+namespace LibBase.Controles.BotoesPadrao
+{
+    /// <summary>
+    /// Botao para Incluir novos dados
+    /// </summary>
+    public class BtIncluir : BtPadrao
+    {
+        public BtIncluir()
+        {
+            this.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.Image = global::LibBase.Properties.Resources.add;
+        }
+
+         protected override void OnVisibleChanged(EventArgs e)
+         {
+             base.OnVisibleChanged(e);
+             // The spaces keep the caption clear of the icon, and the & gives Alt+I.
+             this.Text = "        &Incluir";
+             AtualizarLayout();
+         }
+
+        protected override void AtualizarLayout()
+         {
+             base.AtualizarLayout();
+
+             // Both themes use the same image, so only the base style differs.
+             switch (ambiente.Layout)
+             {
+                 case eLayout.Padrao:
+                     this.Image = global::LibBase.Properties.Resources.add;
+                     break;
+
+                 case eLayout.Azul:
+                     this.Image = global::LibBase.Properties.Resources.add;
+                     break;
+             }
+         }
+    }
+}

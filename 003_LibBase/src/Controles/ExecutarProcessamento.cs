@@ -1,0 +1,4 @@
+namespace LibBase.Controles
+{
+    public delegate void ExecutarProcessamento();
+}

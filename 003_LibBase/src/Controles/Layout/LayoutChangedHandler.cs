@@ -1,0 +1,5 @@
+namespace LibBase.Controles.Layout
+{
+    public delegate void LayoutChangedHandler(object sender, LibBase.Controles.Layout.eLayout novoLayout);
+
+}

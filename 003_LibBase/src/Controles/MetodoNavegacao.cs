@@ -1,0 +1,9 @@
+using System;
+
+namespace LibBase.Controles
+{
+    /// <summary>
+    /// Delegate para navegação
+    /// </summary>
+    public delegate void MetodoNavegacao();
+}

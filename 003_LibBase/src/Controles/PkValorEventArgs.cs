@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+
+
+using LibBase.Controles.Base;
+using LibBase.Ambiente;
+using LibBase.Utilidades;
+using LibBase.Controles.Layout;
+using LibBase.Utilidades.Threads;
+
+namespace LibBase.Controles
+{
+    /// <summary>
+    /// Carries no data at present; instances only signal that the event happened.
+    /// </summary>
+    public class PkValorEventArgs
+    {
+        public PkValorEventArgs()
+        { }
+
+    }
+}

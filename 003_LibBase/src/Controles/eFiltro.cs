@@ -1,0 +1,11 @@
+namespace LibBase.Controles
+{
+    public enum eFiltro
+    {
+        HabilitadoMarcado,
+        HabilidadoDesmarcado,
+        DesabilitadoMarcado,
+        Desabilitado,
+        Invisivel
+    }
+}
