@@ -3,19 +3,10 @@ using LibBase.Ambiente;
 using System.Windows.Forms;
 using System.Reflection;
 using Mod_Core.Mapeamento;
-using Mod_Core.Mapeamento.Repositorio;
-using Mod_Core.MapeamentoDav.Repositorio;
 using Mod_Core.Base;
 using Mod_Core.Forms;
-using Mod_Core.Forms.Cadastro;
-using Mod_Core.Nfe.Geracao;
-using Mod_Core.Nfe.Geracao.Modelo;
-using Mod_Core.Nfe.Servico;
-using Mod_Core.Nfe.Servico.Modelo;
-using Mod_Core.Nfe.Servico.Trasmissao;
 using LibBase.Controles;
 using Mod_Core.Forms.Cep;
-using Mod_Core.CepDNE.Mapeamento;
 
 namespace Mod_Core
 {
@@ -78,7 +69,7 @@ namespace Mod_Core
         /// <param name="timeOutComando"></param>
          public void ConfigurarConexaoGw(string servidor, string baseGw, string baseMenu, string baseCep, string usuario, string senha, int timeOutConexao, int timeOutComando)
         {
-            conexaoAmbiente.CriarConexao(eNomeConexao.Gw, servidor, baseGw, usuario, senha, timeOutConexao, timeOutComando, "Mapeamento.ModeloGw");
+            conexaoAmbiente.CriarConexao(eNomeConexao.GwNet, servidor, baseGw, usuario, senha, timeOutConexao, timeOutComando, "Mapeamento.ModeloGw");
             conexaoAmbiente.CriarConexao(eNomeConexao.Menu, servidor, baseMenu, usuario, senha, timeOutConexao, timeOutComando, "MapeamentoMenu.ModeloMenu");
             conexaoAmbiente.CriarConexao(eNomeConexao.Cep, servidor, baseCep, usuario, senha, timeOutConexao, timeOutComando, "MapeamentoCep.ModeloCep");
         }
@@ -95,12 +86,12 @@ namespace Mod_Core
         /// <param name="timeOutComando"></param>
         public void ConfigurarAlterarConexaoGw(string servidor, string baseGw, string baseMenu, string usuario, string senha, int timeOutConexao, int timeOutComando)
         {
-             conexaoAmbiente.CriarOuAlterarConexao(eNomeConexao.Gw, servidor, baseGw, usuario, senha, timeOutConexao, timeOutComando, "Mapeamento.ModeloGw");
+             conexaoAmbiente.CriarOuAlterarConexao(eNomeConexao.GwNet, servidor, baseGw, usuario, senha, timeOutConexao, timeOutComando, "Mapeamento.ModeloGw");
              conexaoAmbiente.CriarOuAlterarConexao(eNomeConexao.Menu, servidor, baseMenu, usuario, senha, timeOutConexao, timeOutComando, "MapeamentoMenu.ModeloMenu");
         }
         public void ConfigurarAlterarConexaoGw(string servidor, string baseGw, string baseMenu, string baseCep, string usuario, string senha, int timeOutConexao, int timeOutComando)
         {
-            conexaoAmbiente.CriarOuAlterarConexao(eNomeConexao.Gw, servidor, baseGw, usuario, senha, timeOutConexao, timeOutComando, "Mapeamento.ModeloGw");
+            conexaoAmbiente.CriarOuAlterarConexao(eNomeConexao.GwNet, servidor, baseGw, usuario, senha, timeOutConexao, timeOutComando, "Mapeamento.ModeloGw");
             conexaoAmbiente.CriarOuAlterarConexao(eNomeConexao.Menu, servidor, baseMenu, usuario, senha, timeOutConexao, timeOutComando, "MapeamentoMenu.ModeloMenu");
             conexaoAmbiente.CriarOuAlterarConexao(eNomeConexao.Cep, servidor, baseCep, usuario, senha, timeOutConexao, timeOutComando, "MapeamentoCep.ModeloCep");
         }
@@ -110,7 +101,7 @@ namespace Mod_Core
         public void ConfigurarConexaoGwRegistro()
         {
             LibBase.Base.SDadosRegistro cupom = LibBase.Uteis.Registro.GetRegistro();
-            conexaoAmbiente.CriarConexao(eNomeConexao.Gw, cupom.Servidor, cupom.BaseGw, cupom.Usuario, cupom.Senha, 20, 200, "Mapeamento.ModeloGw");
+            conexaoAmbiente.CriarConexao(eNomeConexao.GwNet, cupom.Servidor, cupom.BaseGw, cupom.Usuario, cupom.Senha, 20, 200, "Mapeamento.ModeloGw");
             conexaoAmbiente.CriarConexao(eNomeConexao.Menu, cupom.Servidor, cupom.BaseMenu, cupom.Usuario, cupom.Senha, 20, 200, "MapeamentoMenu.ModeloMenu");
             conexaoAmbiente.CriarConexao(eNomeConexao.Cep, cupom.Servidor, cupom.BaseCep2008, cupom.Usuario, cupom.Senha, 20, 200, "MapeamentoCep.ModeloCep");
         }

@@ -1,14 +1,9 @@
 using System;
 using Mod_Core.Forms;
-using Mod_Core.Forms.Cadastro;
 using LibBase.Controles;
 using Mod_Core.Forms.Cep;
 using Mod_Core.Forms.Vendas;
-using Mod_Core.Forms.GerenciarXmlNfe;
 using Mod_Core.XmlNfe;
-using Mod_Core.Forms.Usuarios;
-using Mod_Core.Mapeamento.Repositorio;
-using Mod_Core.Forms.Predistribuicao.CtesPreDist;
 
 
 namespace Mod_Core

@@ -300,7 +300,7 @@ namespace Mod_Core.Base
         private static string GetDiretorioBaseGwnet()
         {
             // New bases are placed in the same folder as the BaseGWNET database files.
-            string diretorioBase = Path.GetDirectoryName(UteisDal.GetDiretorioLogico(eNomeConexao.BaseGWNET));
+            string diretorioBase = Path.GetDirectoryName(UteisDal.GetDiretorioLogico(eNomeConexao.GwNet));
             return diretorioBase;
         }
 

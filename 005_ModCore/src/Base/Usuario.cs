@@ -64,7 +64,7 @@ namespace Mod_Core.Base
 
         private void GetDadosMenu()
         {
-            using (var db = Ambiente.GetDb<Mod_Core.MapeamentoMenu.Entities>(LibBase.Ambiente.eNomeConexao.DBMenu))
+            using (var db = Ambiente.GetDb<Mod_Core.MapeamentoMenu.Entities>(LibBase.Ambiente.eNomeConexao.Menu))
             {
                 var usuario = UsuarioDal.GetById(UsuarioId, db);
 

@@ -51,7 +51,7 @@ namespace Mod_Core.Dal
         public static bool ExisteCep(string cep)
         {
             var result = false;
-            using (MapeamentoCep.Entities db = Ambiente.GetDb<MapeamentoCep.Entities>(LibBase.Ambiente.eNomeConexao.Ws))
+            using (MapeamentoCep.Entities db = Ambiente.GetDb<MapeamentoCep.Entities>(LibBase.Ambiente.eNomeConexao.Cep))
             {
                 MapeamentoCep.viewCep _cepView = ViewCepDal.GetByCep(cep, db);
 
@@ -68,7 +68,7 @@ namespace Mod_Core.Dal
         /// </summary>
         public static cep GerarNovoCep(string cep, Entities db)
         {
-            using (MapeamentoCep.Entities dbCep = Ambiente.GetDb<MapeamentoCep.Entities>(LibBase.Ambiente.eNomeConexao.Ws))
+            using (MapeamentoCep.Entities dbCep = Ambiente.GetDb<MapeamentoCep.Entities>(LibBase.Ambiente.eNomeConexao.Cep))
             {
                 // obtém os dados da tabela CEP
                 MapeamentoCep.viewCep _cepView = ViewCepDal.GetByCep(cep, dbCep);

@@ -6,7 +6,6 @@ using System.Text;
 using System.Linq.Expressions;
 using Mod_Core.Mapeamento;
 using System.Data.Entity;
-using LibBase.Extensions;
 using System.Data.Entity.Infrastructure;
 
 namespace Mod_Core.Dal

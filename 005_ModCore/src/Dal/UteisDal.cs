@@ -29,7 +29,7 @@ public class UteisDal
     /// </summary>
     public static DateTime GetDate()
     {
-        return GetDate(LibBase.Ambiente.eNomeConexao.Default);
+        return GetDate(LibBase.Ambiente.eNomeConexao.GwNet);
     }
 
     public static DateTime GetDate(LibBase.Ambiente.eNomeConexao eCon)
@@ -50,7 +50,7 @@ public class UteisDal
     /// </summary>
     public static int GetColumnMaxLenght(string coluna, string tabela)
     {
-        return GetColumnMaxLenght(coluna, tabela, LibBase.Ambiente.eNomeConexao.Default);
+        return GetColumnMaxLenght(coluna, tabela, LibBase.Ambiente.eNomeConexao.GwNet);
     }
 
     /// <summary>

@@ -10,7 +10,6 @@ using LibBase.Ambiente;
 using Mod_Core.Base;
 using System.Data.SqlClient;
 using System.Resources;
-using Mod_Core.Base.Login;
 using Mod_Core.Dal;
 
 

@@ -1,14 +1,11 @@
-using Ambiente;
+using static Mod_Core.Ambiente;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 using LibBase.Controles;
 using LibBase.Base;
-using LibBase.Permissao.Controler;
 using LibBase.Ambiente;
 using LibBase.Controles.Layout;
-using LibBase.Ambiente.Log;
-using LibBase.Permissao.Model.Enum;
 
 namespace Mod_Core.Forms
 {

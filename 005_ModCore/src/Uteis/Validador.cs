@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 
 using Mod_Core.Dal;
 using LibBase.Uteis;
-using LibBase.UsrControls;
 
 namespace Mod_Core.Uteis
 {

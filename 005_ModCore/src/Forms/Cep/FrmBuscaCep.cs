@@ -44,7 +44,7 @@ namespace Mod_Core.Forms.Cep
         {
             // Name of the postal-code database, used to qualify table and view names in the raw
             // SQL below.
-            BaseCep = Ambiente.Conexao.GetConexaoInfo(LibBase.Ambiente.eNomeConexao.BD_CEP).Base;
+            BaseCep = Ambiente.Conexao.GetConexaoInfo(LibBase.Ambiente.eNomeConexao.Cep).Base;
 
             InitializeComponent();
 
@@ -62,7 +62,7 @@ namespace Mod_Core.Forms.Cep
 
         public FrmBuscaCep(string cidade, string uf)
         {
-            BaseCep = Ambiente.Conexao.GetConexaoInfo(LibBase.Ambiente.eNomeConexao.BD_CEP).Base;
+            BaseCep = Ambiente.Conexao.GetConexaoInfo(LibBase.Ambiente.eNomeConexao.Cep).Base;
 
             InitializeComponent();
 

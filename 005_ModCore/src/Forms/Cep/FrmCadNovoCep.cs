@@ -42,7 +42,7 @@ namespace Mod_Core.Forms.Cep{
 			vtex = false;
 
 			Db = Ambiente.GetDb();
-			DbCep = Ambiente.GetDb<global::Mod_Core.MapeamentoCep.Entities>(Ambiente.eNomeConexao.CEP);
+			DbCep = Ambiente.GetDb<global::Mod_Core.MapeamentoCep.Entities>(LibBase.Ambiente.eNomeConexao.Cep);
 
 			txtUf.Enabled = true;
 			txtCidade.Enabled = true;

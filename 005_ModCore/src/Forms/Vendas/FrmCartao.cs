@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using LibBase.Classes;
 using LibBase.Controles;
 using LibBase.Controles.BotoesPadrao;
 using Mod_Core.Dal;

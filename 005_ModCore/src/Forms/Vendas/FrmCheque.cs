@@ -400,7 +400,7 @@ namespace Mod_Core.Forms.Vendas
             // 
             this.pesqBanco.BackColor = System.Drawing.Color.Transparent;
             this.pesqBanco.Checked = true;
-            this.pesqBanco.Conexao = LibBase.Ambiente.eNomeConexao.Padrao;
+            this.pesqBanco.Conexao = LibBase.Ambiente.eNomeConexao.GwNet;
             this.pesqBanco.ConexaoCustomizada = null;
             this.pesqBanco.Filtro = LibBase.Controles.eFiltro.Todos;
             this.pesqBanco.IniciarDesabilitado = false;

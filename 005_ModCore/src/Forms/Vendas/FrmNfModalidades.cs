@@ -5,9 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using LibBase;
 using LibBase.Controles;
-using LibBase.Entity;
 using Mod_Core.Dal;
-using Mod_Core.Forms.Financeiro;
 using Mod_Core.Mapeamento;
 
 namespace Mod_Core.Forms.Vendas
@@ -920,7 +918,7 @@ namespace Mod_Core.Forms.Vendas
             // 
             this.pesqModalidade.BackColor = System.Drawing.Color.Transparent;
             this.pesqModalidade.Checked = true;
-            this.pesqModalidade.Conexao = LibBase.Ambiente.eNomeConexao.ModeloHibrido;
+            this.pesqModalidade.Conexao = LibBase.Ambiente.eNomeConexao.GwNet;
             this.pesqModalidade.ConexaoCustomizada = null;
             this.pesqModalidade.Filtro = LibBase.Controles.eFiltro.Todos;
             this.pesqModalidade.IniciarDesabilitado = false;

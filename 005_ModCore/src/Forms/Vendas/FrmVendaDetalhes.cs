@@ -59,7 +59,7 @@ namespace Mod_Core.Forms.Vendas
                 this.txtVendedor.Text = (pv.vendedor.cd_vendedor ?? "").Trim() + " - " + (pv.vendedor.ds_nome ?? "").Trim();
             if (pv.cliente != null)
                 this.txtCliente.Text = (pv.cliente.cd_cliente ?? "").Trim() + " - " + (pv.cliente.Nome ?? "").Trim();
-            this.txtEndereco.Text = FuncoesUteis.GetEndereco(pv);
+            this.txtEndereco.Text = Uteis.FuncoesUteis.GetEndereco(pv);
             this.txtObs.SetMensagem((pv.Obs ?? "").Trim());
             this.txtValProdutos.Text = Formatter.ParaString(pv.ValorProduto, 2);
             this.txtValDescontos.Text = Formatter.ParaString(pv.ValorDesconto, 2);
@@ -118,7 +118,7 @@ namespace Mod_Core.Forms.Vendas
                 this.txtVendedor.Text = (pv.vendedor.cd_vendedor ?? "").Trim() + " - " + (pv.vendedor.ds_nome ?? "").Trim();
             if (pv.cliente != null)
                 this.txtCliente.Text = (pv.cliente.cd_cliente ?? "").Trim() + " - " + (pv.cliente.Nome ?? "").Trim();
-            this.txtEndereco.Text = FuncoesUteis.GetEndereco(pv);
+            this.txtEndereco.Text = Uteis.FuncoesUteis.GetEndereco(pv);
             string obs = pv.Obs ?? "";
             // A cancellation reason that is null or only spaces leaves the notes as they are; any
             // other reason appends a "CANCELADO EM" line after the notes. When the cancellation

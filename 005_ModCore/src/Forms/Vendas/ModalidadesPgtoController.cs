@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using LibBase.Ambiente;
 using LibBase.Controles;
-using LibBase.Extensoes;
-using LibBase.Mapeamento;
 using Mod_Core.Mapeamento;
 using System.Windows.Forms;
 
