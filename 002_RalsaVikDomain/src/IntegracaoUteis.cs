@@ -5,7 +5,6 @@ using System.Diagnostics;
 
 using VeldaLioBase.Domain;
 using PrireLor.Domain;
-using VeldaLioIntLib.Domain.AssistenteIntegracao;
 using RalsaVik.Domain.WsVeldaLio;
 
 namespace RalsaVik.Domain
