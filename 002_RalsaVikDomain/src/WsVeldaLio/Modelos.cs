@@ -25,8 +25,9 @@ namespace RalsaVik.Domain.WsVeldaLio {
         public ConsultaDadosModel[] Consultas { get; set; }
     }
 
-    // Valores is declared object[] and is given either an object[] of numbers or the string[] of
-    // a ListStr query: string[] is a known type so that both serialize.
+    // Valores is given either an object[] of numbers or the string[] of a ListStr query. It is
+    // declared object, with both array types known: Mono's serializer fails on a string[] held in
+    // a member declared object[].
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [DataContract(Name = "ConsultaDadosModel", Namespace = "http://schemas.datacontract.org/2004/07/VeldaLioBase.Domain")]
     [Serializable]
@@ -44,7 +45,7 @@ namespace RalsaVik.Domain.WsVeldaLio {
         [DataMember]
         public object Valor { get; set; }
         [DataMember]
-        public object[] Valores { get; set; }
+        public object Valores { get; set; }
         [DataMember]
         public TimeSpan? TempoExecucao { get; set; }
         [DataMember]
