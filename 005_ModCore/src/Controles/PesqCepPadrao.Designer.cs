@@ -32,7 +32,7 @@ namespace Mod_Core.Controles
             this.txtCodigo.Location = new System.Drawing.Point(2, 18);
             this.txtCodigo.Margin = new System.Windows.Forms.Padding(2);
             this.txtCodigo.MaxLength = 12;
-            this.txtCodigo.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtCodigo.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtCodigo.Name = "txtCodigo";
             this.txtCodigo.RecuperaInformacoes = false;
             this.txtCodigo.Size = new System.Drawing.Size(74, 20);
@@ -71,7 +71,7 @@ namespace Mod_Core.Controles
             this.txtUf.Location = new System.Drawing.Point(105, 18);
             this.txtUf.Margin = new System.Windows.Forms.Padding(2);
             this.txtUf.MaxLength = 12;
-            this.txtUf.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtUf.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtUf.Name = "txtUf";
             this.txtUf.RecuperaInformacoes = false;
             this.txtUf.Size = new System.Drawing.Size(31, 20);
@@ -109,7 +109,7 @@ namespace Mod_Core.Controles
             this.txtCidade.Location = new System.Drawing.Point(139, 18);
             this.txtCidade.Margin = new System.Windows.Forms.Padding(2);
             this.txtCidade.MaxLength = 12;
-            this.txtCidade.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtCidade.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtCidade.Name = "txtCidade";
             this.txtCidade.RecuperaInformacoes = false;
             this.txtCidade.Size = new System.Drawing.Size(201, 20);

@@ -31,7 +31,7 @@ namespace Mod_Core.Controles
             this.txtCodigo.Margin = new System.Windows.Forms.Padding(2);
             this.txtCodigo.Mascara = null;
             this.txtCodigo.MaxLength = 6;
-            this.txtCodigo.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtCodigo.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtCodigo.Name = "txtCodigo";
             this.txtCodigo.RecuperaInformacoes = false;
             this.txtCodigo.Size = new System.Drawing.Size(40, 20);

@@ -21,12 +21,12 @@ namespace Mod_Core.Forms
     private void btUserBlack_Click(object sender, EventArgs e)
     {
       // Changes the shared layout setting at once; there is no confirm step and no undo.
-      this.ambiente.Layout = eLayout.gwNetClassico;
+      this.ambiente.Layout = eLayout.Padrao;
     }
 
     private void btUserBlue_Click(object sender, EventArgs e)
     {
-      this.ambiente.Layout = eLayout.gwNet;
+      this.ambiente.Layout = eLayout.Azul;
     }
 
     /// <summary>

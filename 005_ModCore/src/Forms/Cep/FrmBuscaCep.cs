@@ -414,7 +414,7 @@ namespace Mod_Core.Forms.Cep
             this.txtLogradouro.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.txtLogradouro.IniciarDesabilitado = false;
             this.txtLogradouro.Location = new System.Drawing.Point(474, 30);
-            this.txtLogradouro.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtLogradouro.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtLogradouro.Name = "txtLogradouro";
             this.txtLogradouro.RecuperaInformacoes = false;
             this.txtLogradouro.Size = new System.Drawing.Size(331, 22);

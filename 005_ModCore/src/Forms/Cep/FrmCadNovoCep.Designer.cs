@@ -92,7 +92,7 @@ namespace Mod_Core.Forms.Cep{
 			this.txtCep.IniciarDesabilitado = false;
 			this.txtCep.Location = new global::System.Drawing.Point(15, 29);
 			this.txtCep.Mascara = null;
-			this.txtCep.Modelo = global::LibBase.Controles.TipoControle.TxtNuloSimples;
+			this.txtCep.Modelo = global::LibBase.Controles.TipoControle.Normal;
 			this.txtCep.Name = "txtCep";
 			this.txtCep.RecuperaInformacoes = false;
 			this.txtCep.Size = new global::System.Drawing.Size(100, 22);
@@ -105,7 +105,7 @@ namespace Mod_Core.Forms.Cep{
 			this.txtLogradouro.IniciarDesabilitado = false;
 			this.txtLogradouro.Location = new global::System.Drawing.Point(17, 78);
 			this.txtLogradouro.Mascara = null;
-			this.txtLogradouro.Modelo = global::LibBase.Controles.TipoControle.TxtNuloSimples;
+			this.txtLogradouro.Modelo = global::LibBase.Controles.TipoControle.Normal;
 			this.txtLogradouro.Name = "txtLogradouro";
 			this.txtLogradouro.RecuperaInformacoes = false;
 			this.txtLogradouro.Size = new global::System.Drawing.Size(616, 22);
@@ -129,7 +129,7 @@ namespace Mod_Core.Forms.Cep{
 			this.txtBairro.IniciarDesabilitado = false;
 			this.txtBairro.Location = new global::System.Drawing.Point(431, 29);
 			this.txtBairro.Mascara = null;
-			this.txtBairro.Modelo = global::LibBase.Controles.TipoControle.TxtNuloSimples;
+			this.txtBairro.Modelo = global::LibBase.Controles.TipoControle.Normal;
 			this.txtBairro.Name = "txtBairro";
 			this.txtBairro.RecuperaInformacoes = false;
 			this.txtBairro.Size = new global::System.Drawing.Size(200, 22);
@@ -154,7 +154,7 @@ namespace Mod_Core.Forms.Cep{
 			this.txtUf.IniciarDesabilitado = false;
 			this.txtUf.Location = new global::System.Drawing.Point(121, 29);
 			this.txtUf.Mascara = null;
-			this.txtUf.Modelo = global::LibBase.Controles.TipoControle.TxtNuloSimples;
+			this.txtUf.Modelo = global::LibBase.Controles.TipoControle.Normal;
 			this.txtUf.Name = "txtUf";
 			this.txtUf.RecuperaInformacoes = false;
 			this.txtUf.Size = new global::System.Drawing.Size(37, 22);
@@ -179,7 +179,7 @@ namespace Mod_Core.Forms.Cep{
 			this.txtCidade.IniciarDesabilitado = false;
 			this.txtCidade.Location = new global::System.Drawing.Point(164, 29);
 			this.txtCidade.Mascara = null;
-			this.txtCidade.Modelo = global::LibBase.Controles.TipoControle.TxtNuloSimples;
+			this.txtCidade.Modelo = global::LibBase.Controles.TipoControle.Normal;
 			this.txtCidade.Name = "txtCidade";
 			this.txtCidade.RecuperaInformacoes = false;
 			this.txtCidade.Size = new global::System.Drawing.Size(262, 22);

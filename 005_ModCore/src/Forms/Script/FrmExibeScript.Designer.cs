@@ -49,7 +49,7 @@ namespace Mod_Core.Forms.Script
       // 
       this.txtScript.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
       this.txtScript.Location = new System.Drawing.Point(13, 13);
-      this.txtScript.Modelo = LibBase.Controles.TipoControle.TextoNormal;
+      this.txtScript.Modelo = LibBase.Controles.TipoControle.Normal;
       this.txtScript.Multiline = true;
       this.txtScript.Name = "txtScript";
       this.txtScript.RecuperaInformacoes = false;

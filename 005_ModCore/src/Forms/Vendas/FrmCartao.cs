@@ -255,7 +255,7 @@ namespace Mod_Core.Forms.Vendas {
 			this.txtPar.Location = new Point(191, 30);
 			this.txtPar.Mascara = null;
 			this.txtPar.MaxLength = 2;
-			this.txtPar.Modelo = TipoControle.Inteiro;
+			this.txtPar.Modelo = TipoControle.SomenteDigito;
 			this.txtPar.Name = "txtPar";
 			this.txtPar.RecuperaInformacoes = false;
 			this.txtPar.Size = new Size(26, 22);
@@ -282,7 +282,7 @@ namespace Mod_Core.Forms.Vendas {
 			this.txtAutorizacao.Location = new Point(101, 30);
 			this.txtAutorizacao.Mascara = null;
 			this.txtAutorizacao.MaxLength = 6;
-			this.txtAutorizacao.Modelo = TipoControle.Inteiro;
+			this.txtAutorizacao.Modelo = TipoControle.SomenteDigito;
 			this.txtAutorizacao.Name = "txtAutorizacao";
 			this.txtAutorizacao.RecuperaInformacoes = false;
 			this.txtAutorizacao.Size = new Size(84, 22);
@@ -308,7 +308,7 @@ namespace Mod_Core.Forms.Vendas {
 			this.txtDoc.Location = new Point(13, 30);
 			this.txtDoc.Mascara = null;
 			this.txtDoc.MaxLength = 9;
-			this.txtDoc.Modelo = TipoControle.Inteiro;
+			this.txtDoc.Modelo = TipoControle.SomenteDigito;
 			this.txtDoc.Name = "txtDoc";
 			this.txtDoc.RecuperaInformacoes = false;
 			this.txtDoc.Size = new Size(82, 22);
@@ -334,7 +334,7 @@ namespace Mod_Core.Forms.Vendas {
 			this.txtValor.IniciarDesabilitado = false;
 			this.txtValor.Location = new Point(223, 30);
 			this.txtValor.Mascara = null;
-			this.txtValor.Modelo = TipoControle.Decimal;
+			this.txtValor.Modelo = TipoControle.Numerico;
 			this.txtValor.Name = "txtValor";
 			this.txtValor.RecuperaInformacoes = false;
 			this.txtValor.Size = new Size(104, 22);
@@ -455,7 +455,7 @@ namespace Mod_Core.Forms.Vendas {
 			this.txtSaldo.IniciarDesabilitado = false;
 			this.txtSaldo.Location = new Point(319, 212);
 			this.txtSaldo.Mascara = null;
-			this.txtSaldo.Modelo = TipoControle.Texto;
+			this.txtSaldo.Modelo = TipoControle.Normal;
 			this.txtSaldo.Name = "txtSaldo";
 			this.txtSaldo.RecuperaInformacoes = false;
 			this.txtSaldo.Size = new Size(90, 22);
@@ -470,7 +470,7 @@ namespace Mod_Core.Forms.Vendas {
 			this.txtValorPago.IniciarDesabilitado = false;
 			this.txtValorPago.Location = new Point(223, 212);
 			this.txtValorPago.Mascara = null;
-			this.txtValorPago.Modelo = TipoControle.Texto;
+			this.txtValorPago.Modelo = TipoControle.Normal;
 			this.txtValorPago.Name = "txtValorPago";
 			this.txtValorPago.RecuperaInformacoes = false;
 			this.txtValorPago.Size = new Size(90, 22);
@@ -485,7 +485,7 @@ namespace Mod_Core.Forms.Vendas {
 			this.txtValorTotal.IniciarDesabilitado = false;
 			this.txtValorTotal.Location = new Point(127, 212);
 			this.txtValorTotal.Mascara = null;
-			this.txtValorTotal.Modelo = TipoControle.Texto;
+			this.txtValorTotal.Modelo = TipoControle.Normal;
 			this.txtValorTotal.Name = "txtValorTotal";
 			this.txtValorTotal.RecuperaInformacoes = false;
 			this.txtValorTotal.Size = new Size(90, 22);

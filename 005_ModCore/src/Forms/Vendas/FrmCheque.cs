@@ -402,7 +402,7 @@ namespace Mod_Core.Forms.Vendas
             this.pesqBanco.Checked = true;
             this.pesqBanco.Conexao = LibBase.Ambiente.eNomeConexao.GwNet;
             this.pesqBanco.ConexaoCustomizada = null;
-            this.pesqBanco.Filtro = LibBase.Controles.eFiltro.Todos;
+            this.pesqBanco.Filtro = LibBase.Controles.eFiltro.Invisivel;
             this.pesqBanco.IniciarDesabilitado = false;
             this.pesqBanco.Location = new System.Drawing.Point(12, 11);
             this.pesqBanco.Margin = new System.Windows.Forms.Padding(2);
@@ -567,7 +567,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtValor.IniciarDesabilitado = false;
             this.txtValor.Location = new System.Drawing.Point(399, 77);
             this.txtValor.Mascara = null;
-            this.txtValor.Modelo = LibBase.Controles.TipoControle.Valor;
+            this.txtValor.Modelo = LibBase.Controles.TipoControle.Numerico;
             this.txtValor.Name = "txtValor";
             this.txtValor.RecuperaInformacoes = false;
             this.txtValor.Size = new System.Drawing.Size(106, 22);
@@ -615,7 +615,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtCpfCnpj.IniciarDesabilitado = false;
             this.txtCpfCnpj.Location = new System.Drawing.Point(209, 125);
             this.txtCpfCnpj.Mascara = "";
-            this.txtCpfCnpj.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtCpfCnpj.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtCpfCnpj.Name = "txtCpfCnpj";
             this.txtCpfCnpj.RecuperaInformacoes = false;
             this.txtCpfCnpj.Size = new System.Drawing.Size(142, 22);
@@ -666,7 +666,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtTelefone.IniciarDesabilitado = false;
             this.txtTelefone.Location = new System.Drawing.Point(399, 125);
             this.txtTelefone.Mascara = null;
-            this.txtTelefone.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtTelefone.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtTelefone.Name = "txtTelefone";
             this.txtTelefone.RecuperaInformacoes = false;
             this.txtTelefone.Size = new System.Drawing.Size(106, 22);
@@ -708,7 +708,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtCidade.IniciarDesabilitado = false;
             this.txtCidade.Location = new System.Drawing.Point(12, 174);
             this.txtCidade.Mascara = null;
-            this.txtCidade.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtCidade.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtCidade.Name = "txtCidade";
             this.txtCidade.RecuperaInformacoes = false;
             this.txtCidade.Size = new System.Drawing.Size(197, 22);
@@ -793,7 +793,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtObs.IniciarDesabilitado = false;
             this.txtObs.Location = new System.Drawing.Point(12, 221);
             this.txtObs.Mascara = null;
-            this.txtObs.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtObs.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtObs.Name = "txtObs";
             this.txtObs.RecuperaInformacoes = false;
             this.txtObs.Size = new System.Drawing.Size(493, 22);
@@ -818,7 +818,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtNomeEmitente.IniciarDesabilitado = false;
             this.txtNomeEmitente.Location = new System.Drawing.Point(12, 270);
             this.txtNomeEmitente.Mascara = null;
-            this.txtNomeEmitente.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtNomeEmitente.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtNomeEmitente.Name = "txtNomeEmitente";
             this.txtNomeEmitente.RecuperaInformacoes = false;
             this.txtNomeEmitente.Size = new System.Drawing.Size(493, 22);
@@ -1047,7 +1047,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtValorTotal.IniciarDesabilitado = false;
             this.txtValorTotal.Location = new System.Drawing.Point(11, 455);
             this.txtValorTotal.Mascara = null;
-            this.txtValorTotal.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtValorTotal.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtValorTotal.Name = "txtValorTotal";
             this.txtValorTotal.RecuperaInformacoes = false;
             this.txtValorTotal.Size = new System.Drawing.Size(90, 22);
@@ -1063,7 +1063,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtValorPago.IniciarDesabilitado = false;
             this.txtValorPago.Location = new System.Drawing.Point(107, 455);
             this.txtValorPago.Mascara = null;
-            this.txtValorPago.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtValorPago.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtValorPago.Name = "txtValorPago";
             this.txtValorPago.RecuperaInformacoes = false;
             this.txtValorPago.Size = new System.Drawing.Size(90, 22);
@@ -1079,7 +1079,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtSaldo.IniciarDesabilitado = false;
             this.txtSaldo.Location = new System.Drawing.Point(203, 455);
             this.txtSaldo.Mascara = null;
-            this.txtSaldo.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtSaldo.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtSaldo.Name = "txtSaldo";
             this.txtSaldo.RecuperaInformacoes = false;
             this.txtSaldo.Size = new System.Drawing.Size(90, 22);

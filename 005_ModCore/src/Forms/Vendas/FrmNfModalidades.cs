@@ -920,7 +920,7 @@ namespace Mod_Core.Forms.Vendas
             this.pesqModalidade.Checked = true;
             this.pesqModalidade.Conexao = LibBase.Ambiente.eNomeConexao.GwNet;
             this.pesqModalidade.ConexaoCustomizada = null;
-            this.pesqModalidade.Filtro = LibBase.Controles.eFiltro.Todos;
+            this.pesqModalidade.Filtro = LibBase.Controles.eFiltro.Invisivel;
             this.pesqModalidade.IniciarDesabilitado = false;
             this.pesqModalidade.Location = new System.Drawing.Point(9, -8);
             this.pesqModalidade.Margin = new System.Windows.Forms.Padding(2);
@@ -929,7 +929,7 @@ namespace Mod_Core.Forms.Vendas
             this.pesqModalidade.PkValor = 0;
             this.pesqModalidade.RecuperaInformacoes = false;
             this.pesqModalidade.Size = new System.Drawing.Size(277, 40);
-            this.pesqModalidade.Tabela = LibBase.Controles.ePesqPadrao.Modalidades;
+            this.pesqModalidade.Tabela = LibBase.Controles.ePesqPadrao.ModalidadePgtoVenda;
             this.pesqModalidade.TabIndex = 0;
             this.pesqModalidade.Texto = "Filtrar Produto";
             this.pesqModalidade.Where = "";
@@ -942,7 +942,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtValor.IniciarDesabilitado = false;
             this.txtValor.Location = new System.Drawing.Point(291, 10);
             this.txtValor.Mascara = null;
-            this.txtValor.Modelo = LibBase.Controles.TipoControle.Valor;
+            this.txtValor.Modelo = LibBase.Controles.TipoControle.Numerico;
             this.txtValor.Name = "txtValor";
             this.txtValor.RecuperaInformacoes = false;
             this.txtValor.Size = new System.Drawing.Size(68, 22);
@@ -1034,7 +1034,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtRecebido.IniciarDesabilitado = false;
             this.txtRecebido.Location = new System.Drawing.Point(187, 241);
             this.txtRecebido.Mascara = null;
-            this.txtRecebido.Modelo = LibBase.Controles.TipoControle.Numero9Int;
+            this.txtRecebido.Modelo = LibBase.Controles.TipoControle.Numerico;
             this.txtRecebido.Name = "txtRecebido";
             this.txtRecebido.RecuperaInformacoes = false;
             this.txtRecebido.Size = new System.Drawing.Size(107, 22);
@@ -1060,7 +1060,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtReceber.IniciarDesabilitado = false;
             this.txtReceber.Location = new System.Drawing.Point(61, 241);
             this.txtReceber.Mascara = null;
-            this.txtReceber.Modelo = LibBase.Controles.TipoControle.Numero9Int;
+            this.txtReceber.Modelo = LibBase.Controles.TipoControle.Numerico;
             this.txtReceber.Name = "txtReceber";
             this.txtReceber.RecuperaInformacoes = false;
             this.txtReceber.Size = new System.Drawing.Size(107, 22);
@@ -1128,7 +1128,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtValorParDes.IniciarDesabilitado = false;
             this.txtValorParDes.Location = new System.Drawing.Point(187, 241);
             this.txtValorParDes.Mascara = null;
-            this.txtValorParDes.Modelo = LibBase.Controles.TipoControle.Numero9Int;
+            this.txtValorParDes.Modelo = LibBase.Controles.TipoControle.Numerico;
             this.txtValorParDes.Name = "txtValorParDes";
             this.txtValorParDes.RecuperaInformacoes = false;
             this.txtValorParDes.Size = new System.Drawing.Size(107, 22);
@@ -1154,7 +1154,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtValorModDes.IniciarDesabilitado = false;
             this.txtValorModDes.Location = new System.Drawing.Point(61, 241);
             this.txtValorModDes.Mascara = null;
-            this.txtValorModDes.Modelo = LibBase.Controles.TipoControle.Numero9Int;
+            this.txtValorModDes.Modelo = LibBase.Controles.TipoControle.Numerico;
             this.txtValorModDes.Name = "txtValorModDes";
             this.txtValorModDes.RecuperaInformacoes = false;
             this.txtValorModDes.Size = new System.Drawing.Size(107, 22);
@@ -1212,7 +1212,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtModalidade.IniciarDesabilitado = false;
             this.txtModalidade.Location = new System.Drawing.Point(10, 10);
             this.txtModalidade.Mascara = null;
-            this.txtModalidade.Modelo = LibBase.Controles.TipoControle.Numero9Int;
+            this.txtModalidade.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtModalidade.Name = "txtModalidade";
             this.txtModalidade.RecuperaInformacoes = false;
             this.txtModalidade.Size = new System.Drawing.Size(349, 22);

@@ -130,7 +130,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtParcela.IniciarDesabilitado = false;
             this.txtParcela.Location = new System.Drawing.Point(306, 17);
             this.txtParcela.Mascara = null;
-            this.txtParcela.Modelo = LibBase.Controles.TipoControle.Texto;
+            this.txtParcela.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtParcela.Name = "txtParcela";
             this.txtParcela.ReadOnly = true;
             this.txtParcela.RecuperaInformacoes = false;
@@ -191,7 +191,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtTotal.IniciarDesabilitado = false;
             this.txtTotal.Location = new System.Drawing.Point(591, 17);
             this.txtTotal.Mascara = null;
-            this.txtTotal.Modelo = LibBase.Controles.TipoControle.Valor;
+            this.txtTotal.Modelo = LibBase.Controles.TipoControle.Numerico;
             this.txtTotal.Name = "txtTotal";
             this.txtTotal.ReadOnly = true;
             this.txtTotal.RecuperaInformacoes = false;
@@ -218,7 +218,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtParcelas.IniciarDesabilitado = false;
             this.txtParcelas.Location = new System.Drawing.Point(473, 17);
             this.txtParcelas.Mascara = null;
-            this.txtParcelas.Modelo = LibBase.Controles.TipoControle.Valor;
+            this.txtParcelas.Modelo = LibBase.Controles.TipoControle.Numerico;
             this.txtParcelas.Name = "txtParcelas";
             this.txtParcelas.ReadOnly = true;
             this.txtParcelas.RecuperaInformacoes = false;
@@ -244,7 +244,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtEntrada.IniciarDesabilitado = false;
             this.txtEntrada.Location = new System.Drawing.Point(121, 17);
             this.txtEntrada.Mascara = null;
-            this.txtEntrada.Modelo = LibBase.Controles.TipoControle.Valor;
+            this.txtEntrada.Modelo = LibBase.Controles.TipoControle.Numerico;
             this.txtEntrada.Name = "txtEntrada";
             this.txtEntrada.RecuperaInformacoes = false;
             this.txtEntrada.Size = new System.Drawing.Size(72, 22);

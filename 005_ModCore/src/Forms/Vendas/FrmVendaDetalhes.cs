@@ -251,7 +251,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtData.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.75F);
             this.txtData.IniciarDesabilitado = false;
             this.txtData.Location = new System.Drawing.Point(73, 9);
-            this.txtData.Modelo = LibBase.Controles.TipoControle.Padrao;
+            this.txtData.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtData.Name = "txtData";
             this.txtData.ReadOnly = true;
             this.txtData.RecuperaInformacoes = false;
@@ -275,7 +275,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtVendedor.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.75F);
             this.txtVendedor.IniciarDesabilitado = false;
             this.txtVendedor.Location = new System.Drawing.Point(73, 35);
-            this.txtVendedor.Modelo = LibBase.Controles.TipoControle.Padrao;
+            this.txtVendedor.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtVendedor.Name = "txtVendedor";
             this.txtVendedor.ReadOnly = true;
             this.txtVendedor.RecuperaInformacoes = false;
@@ -299,7 +299,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtCliente.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.75F);
             this.txtCliente.IniciarDesabilitado = false;
             this.txtCliente.Location = new System.Drawing.Point(73, 61);
-            this.txtCliente.Modelo = LibBase.Controles.TipoControle.Padrao;
+            this.txtCliente.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtCliente.Name = "txtCliente";
             this.txtCliente.ReadOnly = true;
             this.txtCliente.RecuperaInformacoes = false;
@@ -323,7 +323,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtEndereco.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.75F);
             this.txtEndereco.IniciarDesabilitado = false;
             this.txtEndereco.Location = new System.Drawing.Point(73, 87);
-            this.txtEndereco.Modelo = LibBase.Controles.TipoControle.Padrao;
+            this.txtEndereco.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtEndereco.Name = "txtEndereco";
             this.txtEndereco.ReadOnly = true;
             this.txtEndereco.RecuperaInformacoes = false;
@@ -385,7 +385,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtValProdutos.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.txtValProdutos.IniciarDesabilitado = false;
             this.txtValProdutos.Location = new System.Drawing.Point(439, 363);
-            this.txtValProdutos.Modelo = LibBase.Controles.TipoControle.Padrao;
+            this.txtValProdutos.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtValProdutos.Name = "txtValProdutos";
             this.txtValProdutos.ReadOnly = true;
             this.txtValProdutos.RecuperaInformacoes = false;
@@ -410,7 +410,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtValDescontos.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.txtValDescontos.IniciarDesabilitado = false;
             this.txtValDescontos.Location = new System.Drawing.Point(551, 363);
-            this.txtValDescontos.Modelo = LibBase.Controles.TipoControle.Padrao;
+            this.txtValDescontos.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtValDescontos.Name = "txtValDescontos";
             this.txtValDescontos.ReadOnly = true;
             this.txtValDescontos.RecuperaInformacoes = false;
@@ -435,7 +435,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtValAcrescimos.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.txtValAcrescimos.IniciarDesabilitado = false;
             this.txtValAcrescimos.Location = new System.Drawing.Point(663, 363);
-            this.txtValAcrescimos.Modelo = LibBase.Controles.TipoControle.Padrao;
+            this.txtValAcrescimos.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtValAcrescimos.Name = "txtValAcrescimos";
             this.txtValAcrescimos.ReadOnly = true;
             this.txtValAcrescimos.RecuperaInformacoes = false;
@@ -460,7 +460,7 @@ namespace Mod_Core.Forms.Vendas
             this.txtValVenda.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.txtValVenda.IniciarDesabilitado = false;
             this.txtValVenda.Location = new System.Drawing.Point(775, 363);
-            this.txtValVenda.Modelo = LibBase.Controles.TipoControle.Padrao;
+            this.txtValVenda.Modelo = LibBase.Controles.TipoControle.Normal;
             this.txtValVenda.Name = "txtValVenda";
             this.txtValVenda.ReadOnly = true;
             this.txtValVenda.RecuperaInformacoes = false;
