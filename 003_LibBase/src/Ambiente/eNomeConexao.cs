@@ -16,6 +16,7 @@ namespace LibBase.Ambiente
         MagazineLuiza,
         IntegracaoTotalExpress,
         OutrosMenu,
-        Outros
+        Outros,
+        SolvaVia
     }
 }

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using LibBase.Controles.Base;
 using LibBase.Ambiente;
-using LibBase.Utilidades;
 using LibBase.Controles.Layout;
 
 namespace LibBase.Controles

@@ -1,4 +1,3 @@
-using LibBase.Lib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -2597,7 +2596,7 @@ namespace LibBase.Controles
         /// the bytes are read back as UTF-8. The result of that round trip is what the queries and
         /// the UF message use.
         /// </summary>
-        public String RemoverAcentos(string cidade)
+        public static String RemoverAcentos(string cidade)
         {
             if (string.IsNullOrEmpty(cidade))
                 return string.Empty;

@@ -86,7 +86,7 @@ namespace LibBase.Controles
             this.txtCodigo.Margin = new System.Windows.Forms.Padding(2);
             this.txtCodigo.Mascara = null;
             this.txtCodigo.MaxLength = 6;
-            this.txtCodigo.Modelo = LibBase.TipoControle.SomenteDigito;
+            this.txtCodigo.Modelo = LibBase.Controles.TipoControle.SomenteDigito;
             this.txtCodigo.Name = "txtCodigo";
             this.txtCodigo.RecuperaInformacoes = false;
             this.txtCodigo.Size = new System.Drawing.Size(40, 20);

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 
 using LibBase.Controles.Base;
 using LibBase.Ambiente;
-using LibBase.Utilidades;
 using LibBase.Controles.Layout;
-using LibBase.Utilidades.Threads;
 
 namespace LibBase.Controles
 {
