@@ -428,8 +428,6 @@ namespace RalsaVik.Domain {
                                 cons.Erro = erro;
                             }
                         }
-                        lst.Consultas = ls.ToArray();
-
                         int attempt = 0;
                         int qtdeMax = 50;
                         if (lst.Dbms.Contains("_Java") || lst.Dbms.Contains("_Delphi"))
@@ -437,6 +435,7 @@ namespace RalsaVik.Domain {
                         while (true) {
                             attempt++;
                             try {
+                                lst.Consultas = ls.ToArray();
                                 OnAtualizarStatus("Enviando dados " +
                                                   (lsts.IndexOf(lst) + 1) + " / " + qtde);
                                 if (lst.Consultas.Length > qtdeMax) {
@@ -559,7 +558,7 @@ namespace RalsaVik.Domain {
                 if (servidor.Replace(":", ";").Split(';').Length > 1)
                     port = servidor.Replace(":", ";").Split(';')[1].Trim();
                 var strConn = string.Format("Server={0};Port={1};User Id={2};Password={3};Database={4};Pooling=true;", sv, port, usuario,
-                    senha, Db);
+                    senha, baseDados);
                 return new NpgsqlConnection(strConn);
             }
             return null;
@@ -620,14 +619,14 @@ namespace RalsaVik.Domain {
             if (firebird != null) {
                 return new FbDataAdapter(firebird);
             }
+            var pgSql = cmd as NpgsqlCommand;
+            if (pgSql != null) {
+                return new NpgsqlDataAdapter(pgSql);
+            }
             if (cmd is DbCommand) {
                 DbDataAdapter adapter = FactoryDb.CreateDataAdapter();
                 adapter.SelectCommand = cmd as DbCommand;
                 return adapter;
-            }
-            var pgSql = cmd as NpgsqlCommand;
-            if (pgSql != null) {
-                return new NpgsqlDataAdapter(pgSql);
             }
             throw new NotImplementedException();
         }
