@@ -52,7 +52,7 @@ namespace Mod_Core.Interface
 
 
         /// <summary>
-        /// Sets the connection, then the user, then the version, and only then starts the module;
+        /// Sets the connection, then the store, the user and the version, and only then starts the module;
         /// the module runs with whatever state these calls leave behind.
         /// </summary>
         public int Iniciar(string servidor, string baseGw, string baseMenu, string baseCep, string usuario, string senha, string timeOutConexaoAux, string timeOutComandoAux, string lojaIdAux, string usuarioIdAux, string versaoGw, string modulo, string classe, string metodo, string parametro)
@@ -76,6 +76,7 @@ namespace Mod_Core.Interface
                 ControllerPrincipal controllerPrincipal = new ControllerPrincipal();
                 // Timeouts are taken as seconds; for example, "30" becomes 30.
                 controllerPrincipal.ConfigurarConexaoGw(servidor, baseGw, baseMenu, baseCep, usuario, senha, timeOutConexao, timeOutComando);
+                controllerPrincipal.ConfigurarLoja(lojaId);
                 controllerPrincipal.ConfigurarUsuarioLogado(usuarioId);
                 controllerPrincipal.ConfigurarVersaoGw(versaoGw);
 
