@@ -17,6 +17,7 @@ namespace LibBase.Ambiente
         IntegracaoTotalExpress,
         OutrosMenu,
         Outros,
-        SolvaVia
+        SolvaVia,
+        ModBase
     }
 }
