@@ -82,7 +82,7 @@ namespace LibBase.Ambiente
                 switch (Sgbd)
                 {
                     case eSGBD.SqlServer:
-                        string connectionStr = "Persist Security Info=True;Data Source=" + Servidor + ";Network Library=DBMSSOCN;User ID=" + Usuario +
+                        string connectionStr = "Persist Security Info=True;Data Source=tcp:" + Servidor + ";User ID=" + Usuario +
                                           ";Password=" + Senha + ";Initial Catalog=" + this.Base + ";multipleactiveresultsets=True;";
                         connectionStr = connectionStr + "Connection Timeout= " + TimeOutConexao + ";";
 
