@@ -1,10 +1,12 @@
 using System.Data.Entity;
 using System.Linq;
 using LibBase.Ambiente;
+using LibBase.Uteis;
 using Mod_Core;
 using Mod_Core.Dal;
 using Mod_Core.DalCep;
 using Mod_Core.DalMenu;
+using Mod_Core.Mapeamento;
 using Xunit;
 
 namespace Enterprise.Tests.ModCore
@@ -99,6 +101,21 @@ namespace Enterprise.Tests.ModCore
 				Assert.Contains("FROM [dbo].[Logradouro]", db.Logradouro.OrderByDescending(x => x.LOG_NU_SEQUENCIAL).ToString());
 				Assert.Contains("FROM [dbo].[Localidade]", db.Localidade.OrderByDescending(x => x.LOC_NU_SEQUENCIAL).ToString());
 				Assert.Contains("FROM [dbo].[Bairro]", db.Bairro.OrderByDescending(x => x.BAI_NU_SEQUENCIAL).ToString());
+			}
+		}
+
+		[Fact]
+		public void ModeloDav_CarregaPelaConexaoDaLoja()
+		{
+			// The store keeps its connection string encrypted; the routine is symmetric.
+			var lj = new loja { cd_loja = "07 ", Conexao = Cripta.DeCripta("Data Source=127.0.0.1;Initial Catalog=Dav07;User ID=sa;Password=x;TimeOutComando=45", '\t') };
+
+			using (var db = Ambiente.GetDbDav(lj))
+			{
+				Assert.Equal(45, db.Database.CommandTimeout);
+				foreach (var set in new[] { "Dav", "Dav_Cancelado", "Dav_Ccf", "Dav_Prd", "Ecf", "PreVenda", "PreVenda_Cancelada", "PreVenda_Ccf", "PreVenda_Numero", "PreVenda_Prd" })
+					Assert.Contains("FROM [dbo].[" + set + "]", ((IQueryable)db.GetType().GetProperty(set).GetValue(db)).ToString());
+				Assert.Contains("[Extent1].[prevenda_numero]", db.PreVenda_Numero.Select(n => n.prevenda_numero1).ToString());
 			}
 		}
 	}
