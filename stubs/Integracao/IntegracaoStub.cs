@@ -128,7 +128,7 @@ namespace Integracao.Stub {
             Ler(chave);
             string parte = Serializar(models);
             if (parte.Length > MaxMensagem) {
-                Registrar(chave, "SendConsultasV3 estacao=" + estacao + " isFirst=" + isFirst + " isFinal=" + isFinal +
+                Registrar(chave, "SendConsultasV3 estacao=" + estacao + " forma=" + forma + " isFirst=" + isFirst + " isFinal=" + isFinal +
                                  " consultas=" + models.Sum(m => m.Consultas.Length) + " recusado (413)");
                 OperationContext.Current.OutgoingMessageProperties[HttpResponseMessageProperty.Name] =
                     new HttpResponseMessageProperty() {
