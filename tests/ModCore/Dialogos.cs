@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using LibBase.Controles;
 using Mod_Core;
 using Xunit;
@@ -30,6 +32,9 @@ namespace Enterprise.Tests.ModCore
 			var fila = new Queue<Action<Form>>(passos);
 			var antes = Application.OpenForms.Cast<Form>().ToList();
 			bool ocupado = false;
+			// A background worker's end goes back to this thread, as in the program.
+			var contexto = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			var timer = new Timer { Interval = 200 };
 			timer.Tick += (s, e) =>
 			{
@@ -61,6 +66,7 @@ namespace Enterprise.Tests.ModCore
 			finally
 			{
 				timer.Dispose();
+				SynchronizationContext.SetSynchronizationContext(contexto);
 				foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !antes.Contains(f)).ToList())
 					f.Dispose();
 			}
@@ -70,6 +76,19 @@ namespace Enterprise.Tests.ModCore
 		private static FieldInfo Texto(Form f)
 		{
 			return f.GetType().GetField(f is FormExcecao ? "detalhes" : "msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+		}
+
+		/// <summary>
+		/// Runs the window's messages until the condition holds, for at most 30 seconds.
+		/// </summary>
+		public static void Esperar(Func<bool> condicao)
+		{
+			var limite = DateTime.Now.AddSeconds(30);
+			while (!condicao() && DateTime.Now < limite)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
 		}
 
 		public static T Controle<T>(Control pai, string nome) where T : Control
@@ -83,12 +102,15 @@ namespace Enterprise.Tests.ModCore
 		}
 
 		/// <summary>
-		/// The three connections as the menu's start registers them, on loopback where no SQL
-		/// Server listens.
+		/// The three connections, the store and the user as the menu's start sets them, on loopback
+		/// where no SQL Server listens.
 		/// </summary>
 		public static void Conectar()
 		{
-			new ControllerPrincipal().ConfigurarAlterarConexaoGw("127.0.0.1", "Gw", "Menu", "Cep", "sa", "x", 1, 30);
+			var controller = new ControllerPrincipal();
+			controller.ConfigurarAlterarConexaoGw("127.0.0.1", "Gw", "Menu", "Cep", "sa", "x", 1, 30);
+			controller.ConfigurarLoja(2);
+			controller.ConfigurarUsuarioLogado(3);
 		}
 	}
 }
