@@ -49,8 +49,11 @@ namespace LibBase.Base
             initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             // Set the value of the editing control to the current cell value.
-            base.InitializeEditingControl(rowIndex, initialFormattedValue,
-                dataGridViewCellStyle);
+            // Under Mono the text box cell's setup puts its own text box in as the grid's editing
+            // control, so there it is skipped and the grid keeps the CalendarEditingControl.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue,
+                    dataGridViewCellStyle);
             // The grid has already created the editing control from EditType, which is why it can
             // be cast to CalendarEditingControl.
             CalendarEditingControl ctl =

@@ -265,6 +265,10 @@ namespace LibBase.Controles
 
         protected override void Dispose(bool disposing)
         {
+            // Screens shown with ShowDialog leave by disposing themselves (e.g. the exit button);
+            // under Mono a modal form disposed without closing leaves the calling form disabled.
+            if (disposing && this.Modal)
+                this.Close();
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -64,7 +64,9 @@ namespace LibBase.Controles
             if (backgroundWorker1.IsBusy)
                 backgroundWorker1.CancelAsync();
 
-            // Disposing ends the modal ShowDialog, so Executar returns to its caller.
+            // Closing ends the modal ShowDialog, so Executar returns to its caller; under Mono,
+            // disposing without closing would leave the calling form disabled.
+            this.Close();
             this.Dispose();
         }
 
@@ -136,10 +138,11 @@ namespace LibBase.Controles
             else if (e.Result != null)
                 exception = (Exception)e.Result;
 
-            // Dispose below is reached only when no exception was captured.
+            // Close and Dispose below are reached only when no exception was captured.
             if (exception != null)
                 throw exception;
 
+            this.Close();
             this.Dispose();
         }
 
