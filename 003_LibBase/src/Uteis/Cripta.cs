@@ -16,7 +16,7 @@ namespace LibBase.Uteis
         public static string DeCripta(string valor, char prim)
         {
             string nova = "";
-            // The key has eight characters built from prim and fixed control characters.
+            // The key has nine characters built from prim and fixed control characters.
             string key =  prim + "\u001b\r\n\u001b" + prim + prim + "\n\r";
 
             int j = 0;
