@@ -2,8 +2,8 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Runtime.Serialization;
+using System.Transactions;
 using System.Web.Script.Serialization;
 using Integracao.Stub;
 using RalsaVik.Domain.WsVeldaLio;
@@ -26,23 +26,15 @@ namespace Enterprise.Tests.RalsaVik
 
 		static AgenteServico()
 		{
-			// Under Mono, in a domain other than the process's first (as the test runner makes), the
-			// first read of System.Web's HostingEnvironment puts ASP.NET's configuration in place of
-			// the domain's, and WCF clients then find no endpoint. FirebirdClient reads it at each
-			// Open once System.Web is loaded: it is read here first, and the domain's own put back.
-			FieldInfo configuracao = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
-				.GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-			object propria = configuracao.GetValue(null);
-			Type.GetType("System.Web.Hosting.HostingEnvironment, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
-				.GetProperty("ApplicationPhysicalPath").GetValue(null, null);
-			configuracao.SetValue(null, propria);
-
 			Directory.CreateDirectory(Pasta);
 			TcpListener livre = new TcpListener(IPAddress.Loopback, 0);
 			livre.Start();
 			int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
 			livre.Stop();
+			// Mono's ServiceHost.Open leaves a transaction of its own as this thread's Transaction.Current.
+			Transaction antes = Transaction.Current;
 			IntegracaoStub.Abrir(porta, Pasta, int.MaxValue);
+			Transaction.Current = antes;
 			WebRequest.DefaultWebProxy = new Proxy { Endereco = new Uri("http://localhost:" + porta + "/") };
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Transactions;
 using System.Xml.Linq;
 using LibUpdateCenter;
 using UpdateCenter;
@@ -55,7 +56,12 @@ namespace Enterprise.Tests.UpdateCenter
 		{
 			ServiceHost host = new ServiceHost(typeof(SrvUpdate), new Uri(endereco));
 			host.AddServiceEndpoint(typeof(IService1), new BasicHttpBinding(), "");
+			// Mono's ServiceHost.Open leaves a transaction of its own as this thread's
+			// Transaction.Current (Close then completes its scope), which later database calls on the
+			// thread would meet: the thread's own is put back.
+			Transaction antes = Transaction.Current;
 			host.Open();
+			Transaction.Current = antes;
 			return host;
 		}
 

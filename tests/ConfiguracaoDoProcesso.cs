@@ -1,0 +1,28 @@
+using System;
+using System.Reflection;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: TestFramework("Enterprise.Tests.ConfiguracaoDoProcesso", "Enterprise.Tests")]
+
+namespace Enterprise.Tests
+{
+	// Under Mono the first read of System.Web's HostingEnvironment in a domain puts ASP.NET's
+	// configuration in place of the domain's, and WCF clients then find no endpoint in App.config.
+	// FirebirdClient reads it at each Open, and EF when it resolves its models, both once System.Web
+	// is loaded, on whatever thread a test runs: it is read here first, before any test, and the
+	// domain's own put back.
+	public class ConfiguracaoDoProcesso : XunitTestFramework
+	{
+		public ConfiguracaoDoProcesso(IMessageSink mensagens) : base(mensagens)
+		{
+			FieldInfo configuracao = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
+				.GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+			object propria = configuracao.GetValue(null);
+			Type.GetType("System.Web.Hosting.HostingEnvironment, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
+				.GetProperty("ApplicationPhysicalPath").GetValue(null, null);
+			configuracao.SetValue(null, propria);
+		}
+	}
+}
