@@ -5,6 +5,10 @@ using Xunit.Abstractions;
 using Xunit.Sdk;
 
 [assembly: TestFramework("Enterprise.Tests.ConfiguracaoDoProcesso", "Enterprise.Tests")]
+// One test at a time: under Mono 6.8 the test classes starting together on several threads now
+// and then crashed the runtime (SIGSEGV in monoeg_g_str_hash while the first test methods were
+// being compiled), and most of the tests share the process's own state anyway.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Enterprise.Tests
 {

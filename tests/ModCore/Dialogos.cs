@@ -12,7 +12,7 @@ using Xunit;
 namespace Enterprise.Tests.ModCore
 {
 	/// <summary>
-	/// The screens' tests open windows on one thread, so they run alone, after the other tests.
+	/// The screens' tests open windows on one thread, so they run alone.
 	/// </summary>
 	[CollectionDefinition("Telas", DisableParallelization = true)]
 	public class TelasCollection
