@@ -37,3 +37,22 @@ INSERT INTO movment VALUES
     (2, 1, 1, NULL, '2024-05-02 09:00:00', 'SUPRIMENTO', 50.00, 'N', 8, 1, 0, 3),
     (3, 1, 1, 1, '2024-05-02 13:00:00', 'CANCELADA', 70.00, 'S', 8, 0, 5, 3),
     (4, 1, 1, 1, '2024-05-02 14:00:00', 'OUTRO CAIXA', 30.00, 'N', 8, 0, 5, 4);
+
+-- Cash registers of the other point-of-sale base, read by CustomQueryController.GetMovDetSysfar;
+-- the operators' names come from the base sysfar.
+DROP TABLE IF EXISTS caixa, movcaixa, estat, cupom;
+CREATE TABLE caixa (sr_recno INT PRIMARY KEY, num INT, operador INT, data DATETIME, data_final DATETIME,
+    vendas DECIMAL(12,2), diferenca DECIMAL(12,2), devolucoes DECIMAL(12,2), sr_deleted CHAR(1));
+CREATE TABLE movcaixa (sr_recno INT PRIMARY KEY, cx INT, data DATETIME, codigo INT, obs VARCHAR(60),
+    valor DECIMAL(12,2), sr_deleted CHAR(1));
+CREATE TABLE estat (sr_recno INT, cupom INT, diavenda DATE, hora VARCHAR(8), diacancel DATE, obs VARCHAR(20),
+    devolucao INT, venda CHAR(2), qtd_devol DECIMAL(12,3), precovend DECIMAL(12,2));
+CREATE TABLE cupom (cupom INT, data DATE, hora VARCHAR(8), coo INT, liquido DECIMAL(12,2), qtd_itens INT, qtd_devol INT);
+INSERT INTO caixa VALUES (20, 2, 1, '2024-05-02 08:00:00', '2024-05-02 18:00:00', 700.00, -5.00, 0.00, ' ');
+INSERT INTO movcaixa VALUES (1, 2, '2024-05-02 12:00:00', 5, 'SANGRIA', 100.00, ' ');
+CREATE DATABASE IF NOT EXISTS sysfar;
+GRANT SELECT ON sysfar.* TO 'agente'@'localhost';
+GRANT SELECT ON sysfar.* TO 'agente'@'127.0.0.1';
+DROP TABLE IF EXISTS sysfar.cadastro;
+CREATE TABLE sysfar.cadastro (codigo INT PRIMARY KEY, nome VARCHAR(40), sr_deleted CHAR(1));
+INSERT INTO sysfar.cadastro VALUES (1, 'BIA', ' ');

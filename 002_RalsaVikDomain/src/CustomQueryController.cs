@@ -473,6 +473,7 @@ namespace RalsaVik.Domain
                         }
                     }
 
+                    resp.AddRange(retReceitasQuebraDb);
                     foreach (var itemReceitasFarDb in retReceitasDb)
                     {
                         resp.Add(itemReceitasFarDb);
@@ -886,9 +887,9 @@ namespace RalsaVik.Domain
             if (request.Linhas != null && request.Linhas.Count > 0)
                 cmdLinha = " AND p.linhaId IN (" + string.Join(",", request.Linhas.Select(x => x.ToString()))+ ") ";
             if (request.Grupos != null && request.Grupos.Count > 0)
-                cmdLinha = " AND p.GrupoID IN (" + string.Join(",", request.Grupos.Select(x => x.ToString())) + ") ";
+                cmdLinha += " AND p.GrupoID IN (" + string.Join(",", request.Grupos.Select(x => x.ToString())) + ") ";
             if (request.Familias != null && request.Familias.Count > 0)
-                cmdLinha = " AND p.familiaID IN (" + string.Join(",", request.Familias.Select(x => x.ToString())) + ") ";
+                cmdLinha += " AND p.familiaID IN (" + string.Join(",", request.Familias.Select(x => x.ToString())) + ") ";
             cmd = cmd.Replace("@linhas", cmdLinha);            
             if (request.Marcas != null && request.Marcas.Count > 0)
                 cmd += " WHERE m.marcaId IN (" + string.Join(",", request.Marcas.Select(x => x.ToString())) + ")";
@@ -965,7 +966,7 @@ namespace RalsaVik.Domain
             )
             /
             (
-                select SUM(valor_total) FROM NotaCompraProduto ncp  WHERE notacompraid = nc.notacompraId
+                select NULLIF(SUM(valor_total), 0) FROM NotaCompraProduto ncp  WHERE notacompraid = nc.notacompraId
             ), 0) as valor
             FROM NotaCompra nc JOIN loja l ON nc.lojaId = l.lojaId
             WHERE dt_cancela IS NULL AND DataEntrada BETWEEN CONVERT(DATETIME, '@dtComprasIni', 120) AND CONVERT(DATETIME, '@dtComprasFim', 120) and @cdsLoja) as qtd";
@@ -998,7 +999,7 @@ namespace RalsaVik.Domain
                 where notavendaprod.NotaVendaId = nv.NotaVendaId and p.marcaid = m.marcaid @linhas
                 )/
                 (
-                 select ISNULL(SUM(valor_total), 0) from notavendaprod where notavendaprod.NotaVendaId = nv.NotaVendaId
+                 select NULLIF(SUM(valor_total), 0) from notavendaprod where notavendaprod.NotaVendaId = nv.NotaVendaId
                 ), 0) as valor
                FROM notavenda nv WITH (NOLOCK) JOIN loja l ON nv.lojaId = l.lojaId
             WHERE nv.dt_cancela IS NULL AND LEN(LTRIM(RTRIM(nv.Numero))) <= 13 AND 
@@ -1037,9 +1038,9 @@ namespace RalsaVik.Domain
             if (request.Linhas != null && request.Linhas.Count > 0)
                 cmdLinha = " AND p.linhaId IN (" + string.Join(",", request.Linhas.Select(x => x.ToString()))+ ") ";
             if (request.Grupos != null && request.Grupos.Count > 0)
-                cmdLinha = " AND p.GrupoID IN (" + string.Join(",", request.Grupos.Select(x => x.ToString())) + ") ";
+                cmdLinha += " AND p.GrupoID IN (" + string.Join(",", request.Grupos.Select(x => x.ToString())) + ") ";
             if (request.Familias != null && request.Familias.Count > 0)
-                cmdLinha = " AND p.familiaID IN (" + string.Join(",", request.Familias.Select(x => x.ToString())) + ") ";
+                cmdLinha += " AND p.familiaID IN (" + string.Join(",", request.Familias.Select(x => x.ToString())) + ") ";
             cmd = cmd.Replace("@linhas", cmdLinha);
             
             if (request.Marcas != null && request.Marcas.Count > 0)

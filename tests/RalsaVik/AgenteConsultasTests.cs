@@ -52,5 +52,17 @@ namespace Enterprise.Tests.RalsaVik
 			Assert.Equal(new object[] { 7, 8, null, null }, movs.Select(m => m["IdPlanoConta"]));
 			Assert.Equal("3.01", movs[2]["CdPlanoConta"]);
 		}
+
+		[Fact]
+		public void GetMovDetSysfar_GivesTheShortfallBesideTheCashRegisterAndItsMovements()
+		{
+			string json = Controller(AgenteServico.DbMySql).GetMovDetSysfar(new MovSysRequest {
+				origem = "caixa", dtIni = new DateTime(2024, 5, 2), dtFim = new DateTime(2024, 5, 2) });
+
+			var movs = new JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(json);
+			Assert.Equal(new[] { "20", "CX_20", "DESP_1" }, movs.Select(m => (string)m["Id"]));
+			Assert.Equal(new[] { -5m, 700m, -100m }, movs.Select(m => Convert.ToDecimal(m["Valor"])));
+			Assert.Equal("QUEBRA DE CAIXA", movs[0]["Descricao"]);
+		}
 	}
 }
