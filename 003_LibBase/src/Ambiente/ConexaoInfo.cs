@@ -88,7 +88,8 @@ namespace LibBase.Ambiente
 
                         return connectionStr;
                     case eSGBD.MySql:
-                        string connectionStrMuSql = "Server=localhost;Database=Gwnet;Uid=root;Pwd=<password>;Connect Timeout=30;";
+                        string connectionStrMuSql = "Server=" + Servidor + ";Database=" + this.Base + ";Uid=" + Usuario + ";Pwd=" + Senha +
+                                          ";Connect Timeout=" + TimeOutConexao + ";";
                         return connectionStrMuSql;
                     default:
                         throw new NotImplementedException("String de conexão para " + Sgbd.ToString() + " ainda não implementada");
