@@ -47,6 +47,13 @@ namespace LibBase.Controles.BotoesPadrao
             AtualizarLayout();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && ambiente != null)
+                ambiente.OnLayoutAlterado -= new LayoutChangedHandler(AtualizarLayoutEvento);
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         ///  Oberride para atualizar layout
         /// </summary>
