@@ -13,6 +13,8 @@ namespace Microsoft.Office.Interop.Excel
     {
         Workbooks Workbooks { get; }
         bool Visible { get; set; }
+
+        void Quit();
     }
 
     public interface Workbooks
@@ -28,6 +30,8 @@ namespace Microsoft.Office.Interop.Excel
             object ReadOnlyRecommended, object CreateBackup, XlSaveAsAccessMode AccessMode,
             object ConflictResolution, object AddToMru, object TextCodepage, object TextVisualLayout,
             object Local);
+
+        void Close(object SaveChanges, object Filename, object RouteWorkbook);
     }
 
     public interface _Worksheet

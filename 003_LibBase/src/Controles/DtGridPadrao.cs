@@ -5,6 +5,7 @@ using LibBase.Controles.Layout;
 using Microsoft.Office.Interop.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using LibBase.Ambiente;
 
 namespace LibBase.Controles
@@ -53,7 +54,7 @@ namespace LibBase.Controles
 
 			ambiente = ConfiguracoesAmbiente.GetInstance();
             // Subscribes to the shared environment instance, so a theme change repaints every live
-            // grid; the grid holds no reference that removes this handler on dispose.
+            // grid; the handler is removed on dispose.
             ambiente.OnLayoutAlterado += AtualizarLayoutEvento;
 
             // Captured after InitializeComponent so that ColorirLinha with CorLinha.Default can
@@ -367,24 +368,40 @@ namespace LibBase.Controles
         private void ExportarParaExcel(String caminho)
         {
             Excel._Application app = (Excel._Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
-            _Workbook workbook = app.Workbooks.Add(Type.Missing);
+            _Workbook workbook = null;
             _Worksheet worksheet = null;
-            app.Visible = false; 
-            worksheet = workbook.ActiveSheet;
-            worksheet.Name = "Exported from gridview";  
-            // Worksheet cells are 1-based, so column i-1 of the grid goes to sheet column i;
-            // hidden columns leave an empty sheet column rather than shifting later ones.
-            for (int i = 1; i < Columns.Count + 1; i++) 
-                if (Columns[i - 1].Visible) 
-                    worksheet.Cells[1, i] = Columns[i - 1].HeaderText;
-            // Data starts at sheet row 2 under the header row; grid row 0 becomes sheet row 2.
-            for (int i = 0; i < Rows.Count; i++) 
-                for (int j = 0; j < Columns.Count; j++) 
-                    if (Rows[i].Cells[j].Visible) 
-                        worksheet.Cells[i + 2, j + 1] = Rows[i].Cells[j].Value;   
-            
-            workbook.SaveAs(caminho, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, XlSaveAsAccessMode.xlShared, 
-                                    Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            try
+            {
+                workbook = app.Workbooks.Add(Type.Missing);
+                app.Visible = false; 
+                worksheet = workbook.ActiveSheet;
+                worksheet.Name = "Exported from gridview";  
+                // Worksheet cells are 1-based, so column i-1 of the grid goes to sheet column i;
+                // hidden columns leave an empty sheet column rather than shifting later ones.
+                for (int i = 1; i < Columns.Count + 1; i++) 
+                    if (Columns[i - 1].Visible) 
+                        worksheet.Cells[1, i] = Columns[i - 1].HeaderText;
+                // Data starts at sheet row 2 under the header row; grid row 0 becomes sheet row 2.
+                for (int i = 0; i < Rows.Count; i++) 
+                    for (int j = 0; j < Columns.Count; j++) 
+                        if (Rows[i].Cells[j].Visible) 
+                            worksheet.Cells[i + 2, j + 1] = Rows[i].Cells[j].Value;   
+                
+                workbook.SaveAs(caminho, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, XlSaveAsAccessMode.xlShared, 
+                                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            }
+            finally
+            {
+                if (worksheet != null)
+                    Marshal.ReleaseComObject(worksheet);
+                if (workbook != null)
+                {
+                    workbook.Close(false, Type.Missing, Type.Missing);
+                    Marshal.ReleaseComObject(workbook);
+                }
+                app.Quit();
+                Marshal.ReleaseComObject(app);
+            }
         }
 #endregion
 
@@ -426,6 +443,10 @@ namespace LibBase.Controles
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && ambiente != null)
+            {
+                ambiente.OnLayoutAlterado -= AtualizarLayoutEvento;
             }
             base.Dispose(disposing);
         }
