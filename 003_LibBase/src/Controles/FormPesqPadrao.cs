@@ -379,7 +379,7 @@ namespace LibBase.Controles
                     linhas = PesquisarIbgeResumida(campoPesquisa, valorPesquisa, true);
                     break;
                 case ePesqPadrao.Plano_Contas:
-                    campoPesquisa = "cd_GrupoConta";
+                    campoPesquisa = "CD_CONTA";
                     linhas = PesquisarPlano_Contas(campoPesquisa, valorPesquisa, true);
                     break;
                 case ePesqPadrao.Representante:
@@ -459,7 +459,7 @@ namespace LibBase.Controles
                     linhas = PesquisarProduto(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.ProdutoPreco:
-                    campoPesquisa = "produto_gradeId";
+                    campoPesquisa = "PG.PRODUTO_GRADEID";
                     linhas = PesquisarProdutoPreco(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Fornecedor:
@@ -663,7 +663,7 @@ namespace LibBase.Controles
 
                 #region case ePesqPadrao.bancoconta
                 case ePesqPadrao.bancoconta:
-                    campoPesquisa = cmbCampos.SelectedIndex == 0 ? "numeroConta" : "numeroConta";
+                    campoPesquisa = cmbCampos.SelectedIndex == 0 ? "numeroConta" : "bc.cedente";
                     this.dtGridPadrao1.DataSource = ToDataTable(this.PesquisaContaBancaria(campoPesquisa, valorPesquisa, true));
                     dtGridPadrao1.Columns[0].Visible = false;
                     dtGridPadrao1.Columns[1].HeaderText = "Nº Agência";
@@ -1388,7 +1388,7 @@ namespace LibBase.Controles
                 #region case ePesqPadrao.Tributacao
                 case ePesqPadrao.Tributacao:
                     campoPesquisa = "";
-                    if (cmbCampos.SelectedIndex == 0) campoPesquisa = "id_tributacao";
+                    if (cmbCampos.SelectedIndex == 0) campoPesquisa = "descricao";
                     else if (cmbCampos.SelectedIndex == 1) campoPesquisa = "descricao";
                     else if (cmbCampos.SelectedIndex == 2) campoPesquisa = "caracter_ecf";
                     else if (cmbCampos.SelectedIndex == 3) campoPesquisa = "codtrib";
@@ -1426,7 +1426,7 @@ namespace LibBase.Controles
                 #region case ePesqPadrao.Trib_pis
                 case ePesqPadrao.Trib_pis:
                     campoPesquisa = "";
-                    if (cmbCampos.SelectedIndex == 0) campoPesquisa = "id_tribpis";
+                    if (cmbCampos.SelectedIndex == 0) campoPesquisa = "descricao";
                     else if (cmbCampos.SelectedIndex == 1) campoPesquisa = "descricao";
                     else if (cmbCampos.SelectedIndex == 2) campoPesquisa = "cst_pis";
                     else if (cmbCampos.SelectedIndex == 3) campoPesquisa = "tipo_calc";
@@ -1452,7 +1452,7 @@ namespace LibBase.Controles
                 #region case ePesqPadrao.Trib_confins
                 case ePesqPadrao.Trib_confins:
                     campoPesquisa = "";
-                    if (cmbCampos.SelectedIndex == 0) campoPesquisa = "id_tribcofins";
+                    if (cmbCampos.SelectedIndex == 0) campoPesquisa = "descricao";
                     else if (cmbCampos.SelectedIndex == 1) campoPesquisa = "descricao";
                     else if (cmbCampos.SelectedIndex == 2) campoPesquisa = "cst_cofins";
                     else if (cmbCampos.SelectedIndex == 3) campoPesquisa = "tipo_calc";
@@ -2286,11 +2286,11 @@ namespace LibBase.Controles
                 string sql = @"SELECT C.CONTASID
                                 ,ISNULL(C.CD_CONTA,'') AS CD_CONTA
                                 ,ISNULL(C.DS_CONTA,'') AS DS_CONTA
+                                ,CG.DC
                                 ,ISNULL(CG.CD_GRUPOCONTA,'') AS CD_GRUPOCONTA
                                 ,ISNULL(CG.DS_GRUPOCONTA,'') AS DS_GRUPOCONTA
                                     ,ISNULL(CC.CD_CENTROCUSTO,'') AS CD_CENTROCUSTO
                                 ,ISNULL(CC.DS_CENTROCUSTO,'') AS DS_CENTROCUSTO
-                                ,CG.DC
                             FROM CONTAS C
                             LEFT JOIN CONTAGRUPO CG ON C.CONTAGRUPOID = CG.CONTAGRUPOID
                             LEFT JOIN CENTROCUSTO CC ON C.CENTROCUSTOID = CC.CENTROCUSTOID
