@@ -24,6 +24,13 @@ namespace LibBase.Controles
         {
             this.AtualizarLayout();
         }
+
+        protected override void Dispose( bool disposing )
+        {
+            if( disposing && ambiente != null )
+                ambiente.OnLayoutAlterado -= new LayoutChangedHandler( this.AtualizarLayoutEvento );
+            base.Dispose( disposing );
+        }
         #endregion
 
         protected ConfiguracoesAmbiente ambiente;
