@@ -7,9 +7,18 @@ namespace LibBase.Controles
     public class Inicializador
     {
         private WindowProcessando FrmProgress;
+        private readonly object trava = new object();
+        private bool janelaPronta;
+        private bool finalizado;
 
         public void IniciarProgresso()
         {
+            lock (trava)
+            {
+                janelaPronta = false;
+                finalizado = false;
+            }
+
             // The window runs on its own thread with its own dispatcher, so it keeps repainting
             // while the calling thread is busy.
             var thread = new Thread(() =>
@@ -18,6 +27,15 @@ namespace LibBase.Controles
                 FrmProgress.Show();
                 // Ending the dispatcher loop when the window closes lets the thread finish.
                 FrmProgress.Closed += (sender2, e2) => FrmProgress.Dispatcher.InvokeShutdown();
+                lock (trava)
+                {
+                    janelaPronta = true;
+                    if (finalizado)
+                    {
+                        FrmProgress.Close();
+                        return;
+                    }
+                }
                 Dispatcher.Run();
             });
 
@@ -28,10 +46,17 @@ namespace LibBase.Controles
 
         public void FinalizarProgresso()
         {
+            lock (trava)
+            {
+                finalizado = true;
+                if (!janelaPronta)
+                    return;
+            }
+
             try
             {
-                // Throws if called before the thread has created the window; the empty catch
-                // ignores that case.
+                // If the window is not ready yet, the background thread closes it once created;
+                // the empty catch ignores any other failure.
                 FrmProgress.Dispatcher.InvokeShutdown();
             }
             catch
