@@ -44,6 +44,13 @@ namespace LibBase.Controles
             cultureInfo = new System.Globalization.CultureInfo("en-US");
             cultureInfo.NumberFormat.NumberDecimalSeparator = ".";
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && ambiente != null)
+                ambiente.OnLayoutAlterado -= new LayoutChangedHandler(AtualizarLayoutEvento);
+            base.Dispose(disposing);
+        }
         #region KeyInterceptors
 
         protected override void OnValidated(EventArgs e)
@@ -54,7 +61,13 @@ namespace LibBase.Controles
             {
                 // Rewrites the text on leaving validation so it always carries exactly
                 // CasasDecimais places, e.g. "7" becomes "7.00" with 2 places.
-                SetTextNum(GetTextnum());
+                try
+                {
+                    SetTextNum(GetTextnum());
+                }
+                catch (FormatException)
+                {
+                }
             }
         }
 
@@ -226,14 +239,14 @@ namespace LibBase.Controles
             }
 
             // With the caret exactly CasasDecimais from the end, the digit replaces the character
-            // just before the last one, and the last character is kept.
+            // at the caret, and the characters after it are kept.
             if (char.IsDigit(e.KeyChar)
                 && this.Text.Trim().Length - this.Text.Trim().IndexOf('.') > CasasDecimais // Ultima casa decimas depois do ponto Ex: 12,22
                 && this.Text.Contains(".") //Contém separador decimal
                 && ((this.Text.Length - this.SelectionStart) == CasasDecimais)) //Está inserindo casas decimais
             {
                 // Insere na ultima posição antes das duas ultimas casas
-                this.Text = this.Text.Substring(0, this.Text.Length - CasasDecimais) + e.KeyChar.ToString() + this.Text.Substring(this.Text.Length - 1, 1);
+                this.Text = this.Text.Substring(0, this.Text.Length - CasasDecimais) + e.KeyChar.ToString() + this.Text.Substring(this.Text.Length - CasasDecimais + 1);
                 this.SelectionStart = this.Text.Length -1;
                 e.Handled = true;
             }
