@@ -85,6 +85,12 @@ namespace Enterprise.Tests.BaseLib
 			total.SetTextNum(2.345m);
 			Assert.Equal("2.34", total.Text);
 
+			// A digit typed at the end of a full decimal part replaces the last decimal once.
+			var umaCasa = new TextBoxPadraoCE { Modelo = TipoControle.Numerico, CasasDecimais = 1, Text = "1.5" };
+			umaCasa.SelectionStart = 3;
+			Tecla(umaCasa, new KeyPressEventArgs('7'));
+			Assert.Equal("1.7", umaCasa.Text);
+
 			Assert.Equal("1,234.56", new NumericTextBox { Text = "123456" }.Text);
 		}
 

@@ -64,7 +64,14 @@ namespace LibBase.Controles
             // becomes "1.50".
             if (Modelo == TipoControle.Numerico)
             {
-                SetTextNum(this.GetTextnum());
+                // Text that is not a number is left as typed.
+                try
+                {
+                    SetTextNum(this.GetTextnum());
+                }
+                catch (FormatException)
+                {
+                }
             }
         }
         //Tratamento para KeyDown
@@ -250,15 +257,15 @@ namespace LibBase.Controles
             }
 
             //Digitar número com a linha de digitação inativa
-            if (Char.IsDigit(e.KeyChar) && 
+            else if (Char.IsDigit(e.KeyChar) && 
                 (this.Text.Trim().Length - this.Text.Trim().IndexOf('.') > CasasDecimais) && 
                 this.Text.Contains(".") && 
                 (this.Text.Length - this.SelectionStart == CasasDecimais))
             {
                 //Se a posição digitada for menor que os valores de casas decimais então
-                //coloca o dígito como posição válida e manda o ultimo caracter do 
-                //campo para o final
-                this.Text = this.Text.Substring(0, this.Text.Length - CasasDecimais) + e.KeyChar.ToString() + this.Text.Substring(this.Text.Length -1, 1);
+                //coloca o dígito como posição válida e mantém os caracteres seguintes
+                //no final do campo
+                this.Text = this.Text.Substring(0, this.Text.Length - CasasDecimais) + e.KeyChar.ToString() + this.Text.Substring(this.Text.Length - CasasDecimais + 1);
                 //Mantem a posição do cursor no local certo
                 this.SelectionStart = this.Text.Length - 1;
                 //Não deixa o comportamento padrão ocorrer
@@ -323,6 +330,12 @@ namespace LibBase.Controles
                 case eLayout.Azul:
                     break;
             }
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && ambiente != null)
+                ambiente.OnLayoutAlterado -= new LayoutChangedHandler(AtualizarLayoutEvento);
+            base.Dispose(disposing);
         }
 
     }
