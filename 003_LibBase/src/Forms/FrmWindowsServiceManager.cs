@@ -149,12 +149,15 @@ namespace LibBase.Forms
 			ServiceController servico = GetServiceController();
 			try
 			{
-				// With timeout at 1000 ms, WaitForStatus throws after 1 s if the service is not
-				// Running yet; Start on a running service also throws, and both are shown as
-				// errors.
+				// With timeout at 1000 ms, WaitForStatus stops waiting after 1 s if the service is
+				// not Running yet and the label shows the pending state; Start on a running service
+				// throws and is shown as an error.
 				TimeSpan timeoutSpan = TimeSpan.FromMilliseconds(timeout);
 				servico.Start();
 				servico.WaitForStatus(ServiceControllerStatus.Running, timeoutSpan);
+			}
+			catch (System.ServiceProcess.TimeoutException)
+			{
 			}
 			catch (Exception ex)
 			{
@@ -174,6 +177,9 @@ namespace LibBase.Forms
 				TimeSpan timeoutSpan = TimeSpan.FromMilliseconds(timeout);
 				servico.Stop();
 				servico.WaitForStatus(ServiceControllerStatus.Stopped, timeoutSpan);
+			}
+			catch (System.ServiceProcess.TimeoutException)
+			{
 			}
 			catch (Exception ex)
 			{
