@@ -51,14 +51,14 @@ namespace LibBase.Scripts
         {
             var linhaSql = "";
 
-            // All lines are joined with spaces into one line, so the result is a single command
+            // All lines are joined with line breaks, so the result is a single command
             // text.
             while (sr.Peek() >= 0)
             {
                 var linhaLida = sr.ReadLine() + " ";
-                // Every occurrence of the uppercase text GO is replaced with a space, so the whole
+                // Every line consisting only of the uppercase text GO is replaced with a space, so the whole
                 // script is sent as one batch.
-                linhaSql += linhaLida.Replace("GO", " ") + " ";
+                linhaSql += (linhaLida.Trim() == "GO" ? " " : linhaLida) + Environment.NewLine;
             }
 
             return linhaSql;
