@@ -203,7 +203,7 @@ namespace LibBase.Uteis
         {
             // FileMode.Open throws when the file does not exist. The whole file is read into one
             // buffer with a single Read call.
-            using (FileStream fs = new FileStream(caminho, FileMode.Open))
+            using (FileStream fs = new FileStream(caminho, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 byte[] bytes = new byte[fs.Length];
                 fs.Read(bytes, 0, Convert.ToInt32(fs.Length));
