@@ -45,11 +45,14 @@ namespace LibBase.Uteis
             }
             else if (reader == ePDFReader.Foxit)
             {
-                Process foo = new Process();
-                foo.StartInfo.FileName = "Reader.exe";
-                // Foxit gets no copy count, so a single copy is printed whatever numvias is.
-                foo.StartInfo.Arguments = "/p \"" + caminho + "\"";
-                foo.Start();
+                for (int x = 0; x < numvias; x++)
+                {
+                    Process foo = new Process();
+                    foo.StartInfo.FileName = "Reader.exe";
+                    // Foxit gets no copy count, so the reader is started once for each copy.
+                    foo.StartInfo.Arguments = "/p \"" + caminho + "\"";
+                    foo.Start();
+                }
             }
             else
                 throw new NotImplementedException("Leitor de PDF selecinado não foi implementado para impressão (" + reader.ToString() + ")");
