@@ -39,7 +39,7 @@ namespace Enterprise.Tests.BaseLib
 			Assert.False(Validador.ValidarCnpj("11.222.333/0001-80"));
 			Assert.True(Validador.ValidarCpfCnpj("52998224725"));
 			Assert.True(Validador.ValidarCpfCnpj("11222333000181"));
-			Assert.False(Validador.ValidarCpfCnpj("529.982.247-25"));
+			Assert.True(Validador.ValidarCpfCnpj("529.982.247-25"));
 			Assert.True(Validador.ValidarEan("7891234567895"));
 			Assert.False(Validador.ValidarEan("789123456789"));
 		}

@@ -125,12 +125,13 @@ namespace LibBase.Uteis
         /// <returns></returns>
         public static bool ValidarCpfCnpj(string documento)
         {
-            // Length is taken on the raw string before any punctuation is removed. A null argument
+            // Length is taken after spaces and punctuation are removed. A null argument
             // throws here.
-            if (documento.Length == 11)
-                return ValidarCpf(documento);
-            else if (documento.Length == 14)
-                return ValidarCnpj(documento);
+            string numeros = documento.Trim().Replace(".", "").Replace("-", "").Replace("/", "");
+            if (numeros.Length == 11)
+                return ValidarCpf(numeros);
+            else if (numeros.Length == 14)
+                return ValidarCnpj(numeros);
             else
                 return false;
         }
