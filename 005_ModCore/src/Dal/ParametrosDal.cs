@@ -12,12 +12,12 @@ namespace Mod_Core.Dal
     {
         public static String ReadStr(string parametro, int lojaId) {
             String result = Read(parametro, lojaId);
-            return result.Trim();
+            return result == null ? null : result.Trim();
         }
         
         public static String ReadStr(string parametro) {
             String result = Read(parametro);
-            return result.Trim();
+            return result == null ? null : result.Trim();
         }
         
         public static Boolean ReadBool(string parametro, int lojaId) {
