@@ -71,8 +71,8 @@ public class ViewPedidoCompraPendenteDal
                     pc.NumeroInterno = (dr["NumeroInterno"] ?? "").ToString().Trim();
                     pc.NumeroFornecedor = (dr["NumeroFornecedor"] ?? "").ToString().Trim();
                     pc.Data = Convert.ToDateTime(dr["Data"]);
-                    // DBNull here is not caught by ??, so a null PrazoEntrega makes Convert throw.
-                    pc.Prazo = Convert.ToInt32(dr["PrazoEntrega"] ?? 0);
+                    // A NULL PrazoEntrega arrives as DBNull and is read as 0.
+                    pc.Prazo = dr["PrazoEntrega"] == DBNull.Value ? 0 : Convert.ToInt32(dr["PrazoEntrega"]);
                     pc.ValorTotalPedido = Convert.ToDecimal(dr["ValorTotalPedido"]);
                     // When ValorRecebido is NULL the property keeps its default of 0.
                     if(! (dr["ValorRecebido"] == DBNull.Value))
