@@ -56,6 +56,7 @@ namespace Mod_Core.Forms.Cep{
 		}
 
 		private void btGravar1_Click(object sender, EventArgs e){
+			object novo = null;
 			try{
 				// Dots, hyphens and spaces are stripped, so "12.345-678" becomes "12345678", which
 				// passes the eight-character check.
@@ -81,15 +82,25 @@ namespace Mod_Core.Forms.Cep{
 				// The main database is saved first; CepId is set only after SaveChanges assigns
 				// the key.
 				var entidade = CepDal.GerarNovoCep(cep, uf, cidade, bairro, logradouro, Db);
+				novo = entidade;
 
 				Db.cep.Add(entidade);
 
 				Db.SaveChanges();
 
 				CepId = entidade.cepID;
-				// If this insert throws, the main row is already committed and only validation
-				// exceptions are caught here.
-				if (!vtex) insereBaseCep(cep, uf, cidade, bairro, logradouro);
+				// If this insert throws, its rows are rolled back and the main row is removed again.
+				if (!vtex){
+					try{
+						insereBaseCep(cep, uf, cidade, bairro, logradouro);
+					} catch (Exception exBase){
+						Db.cep.Remove(entidade);
+						Db.SaveChanges();
+						CepId = 0;
+						ExibirExcecao(exBase.Message, exBase);
+						return;
+					}
+				}
 
 				ExibirMensagem("Novo Cep gravado com sucesso!");
 			} catch (System.Data.Entity.Validation.DbEntityValidationException ex){
@@ -98,16 +109,18 @@ namespace Mod_Core.Forms.Cep{
 				var fullErrorMessage = string.Join("; ", errorMessages);
 				var exceptionMessage = ex.Message + " - " + fullErrorMessage;
 				ExibirExcecao(exceptionMessage, ex);
+				if (novo != null) Db.Entry(novo).State = System.Data.Entity.EntityState.Detached;
+				return;
 			}
 
-			// Reached after success and after a validation error alike, so the form closes either
-			// way.
+			// Reached only after success, so the form closes then.
 			Hide();
 		}
 
 		private void insereBaseCep(string cep, string uf, string cidade, string bairro, string logradouro){
 			// Next keys are max + 1 per table; First throws on an empty table, and two concurrent
 			// saves can read the same maximum.
+			using (var tr = DbCep.Database.BeginTransaction()){
 			var _logNuSeq = DbCep.Logradouro.OrderByDescending(x => x.LOG_NU_SEQUENCIAL).First().LOG_NU_SEQUENCIAL + 1;
 			var _locNuSeq = DbCep.Localidade.OrderByDescending(x => x.LOC_NU_SEQUENCIAL).First().LOC_NU_SEQUENCIAL + 1;
 			var _baiNuSeq = DbCep.Bairro.OrderByDescending(x => x.BAI_NU_SEQUENCIAL).First().BAI_NU_SEQUENCIAL + 1;
@@ -193,6 +206,8 @@ namespace Mod_Core.Forms.Cep{
 			                                 new SqlParameter("uf", uf),
 			                                 new SqlParameter("bairro", bairro),
 			                                 new SqlParameter("_locNuSeq", _locNuSeq));
+			tr.Commit();
+			}
 		}
 	}
 }
