@@ -111,7 +111,12 @@ namespace Mod_Core.Forms.Script
         ex = (Exception)e.Result;
 
       // Any failure is rethrown on the UI thread, which leaves Gravado false and the form shown.
-      if (ex != null) throw ex;
+      if (ex != null)
+      {
+        btExecutar1.Enabled = true;
+        btSair1.Enabled = true;
+        throw ex;
+      }
       Gravado = true;
       this.Hide(); 
     }
