@@ -68,7 +68,9 @@ namespace Mod_Core.Forms.Vendas
                                            v.ds_modalidade,
                                            vp.vl_forma - (vp.Troco.HasValue ? vp.Troco.GetValueOrDefault() : 0.00M),
                                            v.ModalidadeID,
-                                           faturado);
+                                           faturado,
+                                           v.cheque == true,
+                                           v.cartao == true);
                         if (faturado)
                         {
                             using (Entities dc = Ambiente.GetDb())
@@ -87,7 +89,7 @@ namespace Mod_Core.Forms.Vendas
                                     // Each instalment's share of the loaded total is rounded to
                                     // two places. The last row takes whatever is left of 100, so
                                     // the column sums to exactly 100 whatever the rounding.
-                                    decimal perc = Math.Round((lct.Vl_titulo ?? 0.00M) / total, 2);
+                                    decimal perc = Math.Round(((lct.Vl_titulo ?? 0.00M) / total) * 100, 2);
                                     if (lstContasReceber.LastIndexOf(lct) == lstContasReceber.Count - 1)
                                         perc = percTotal;
                                     percTotal -= perc;
@@ -133,7 +135,7 @@ namespace Mod_Core.Forms.Vendas
 
             foreach (DataGridViewRow dt in dtGridMod.Rows)
             {
-                faturado = Convert.ToBoolean(dt.Cells["Faturado"].Value);
+                faturado = faturado || Convert.ToBoolean(dt.Cells["Faturado"].Value);
                 cheque = Convert.ToBoolean(dt.Cells["Cheque"].Value);
                 cartao = Convert.ToBoolean(dt.Cells["Cartao"].Value);
                 lstPk.Add(Convert.ToInt32(dt.Cells["ModalidadeId"].Value));
@@ -634,7 +636,7 @@ namespace Mod_Core.Forms.Vendas
                     // The ratio uses the old credit amount. ValorModalidadeFaturada is only
                     // refreshed by AtualizarDesdobramentos below, so that call must stay after the
                     // rescale.
-                    decimal proporcao = valor / ValorModalidadeFaturada;
+                    decimal proporcao = ValorModalidadeFaturada == 0.00M ? 0.00M : valor / ValorModalidadeFaturada;
                     foreach (DataGridViewRow dt in dtGridDes.Rows)
                     {
                         decimal numValor = GetTextnum(dt.Cells["Parcela"].Value.ToString()) ?? 0.00M;
@@ -657,7 +659,7 @@ namespace Mod_Core.Forms.Vendas
                     foreach (DataGridViewRow dt in dtGridDes.Rows)
                     {
                         decimal numValor = GetTextnum(dt.Cells["Parcela"].Value.ToString()) ?? 0.00M;
-                        decimal numVlTotal = Math.Round((numValor / valor) * 100, 2);
+                        decimal numVlTotal = valor == 0.00M ? 0.00M : Math.Round((numValor / valor) * 100, 2);
                         dt.Cells["Per"].Value = SetTextNum(numVlTotal);
                     }
 
@@ -756,6 +758,10 @@ namespace Mod_Core.Forms.Vendas
             // Blank text yields null. Callers treat null as 0, except the cell validators, which
             // reject it.
             texto = texto.Trim().Replace(',', '.');
+            // Only the last '.' is the decimal separator; earlier ones are group separators.
+            int ultimoPonto = texto.LastIndexOf('.');
+            if (ultimoPonto > 0)
+                texto = texto.Substring(0, ultimoPonto).Replace(".", "") + texto.Substring(ultimoPonto);
             if (!string.IsNullOrEmpty(texto))
                 return Convert.ToDecimal(texto, CultureInfo);
             else
