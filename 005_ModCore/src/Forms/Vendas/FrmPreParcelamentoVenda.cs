@@ -174,8 +174,11 @@ namespace Mod_Core.Forms.Vendas
             if (dtGridPadrao1.Columns.Count <= 3)
                 dtGridPadrao1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 
-            dtGridPadrao1.Columns[GetIdColumn(modalidadeIdRec)].DefaultCellStyle.ForeColor = Color.Red;
-            dtGridPadrao1.Columns[GetIdColumn(modalidadeIdRec) + 1].DefaultCellStyle.ForeColor = Color.Red;
+            if (dtGridPadrao1.Columns.Contains(modalidadeIdRec.ToString()))
+            {
+                dtGridPadrao1.Columns[GetIdColumn(modalidadeIdRec)].DefaultCellStyle.ForeColor = Color.Red;
+                dtGridPadrao1.Columns[GetIdColumn(modalidadeIdRec) + 1].DefaultCellStyle.ForeColor = Color.Red;
+            }
 
             dtGridPadrao1.CurrentRow.Selected = false;
             dtGridPadrao1.Refresh();
@@ -379,7 +382,8 @@ namespace Mod_Core.Forms.Vendas
         {
             // The typed value is normalised to a comma decimal before conversion, matching how the
             // totals are shown.
-            entradaDigitada = Convert.ToDecimal(txtEntrada.Text.Replace('.', ','));
+            if (!decimal.TryParse(txtEntrada.Text.Replace('.', ','), out entradaDigitada))
+                return;
             decimal _vlEntrada = CalculaEntradaMinima(modIdAtual);
 
             // A down payment below this modality's minimum needs the audit check to pass. If it
