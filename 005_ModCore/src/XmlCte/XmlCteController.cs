@@ -38,12 +38,13 @@ namespace Mod_Core.XmlCte
         /// </summary>
         public static CTe GetByArquivo(string caminho) {
             DataSet ds = ImpArquivo(caminho);
-            XmlTextReader textReader = new XmlTextReader(caminho);
-            textReader.XmlResolver = null;
+            using (XmlTextReader textReader = new XmlTextReader(caminho)) {
+                textReader.XmlResolver = null;
 
-            CTe cte = CreateCte(ds, textReader);
+                CTe cte = CreateCte(ds, textReader);
 
-            return cte;
+                return cte;
+            }
         }
 
         //method create cte
@@ -255,7 +256,7 @@ namespace Mod_Core.XmlCte
                 prd.IcmsSt.Aliq = GetDecimal(valor);
 
             else if (tag.Equals("vICMSST"))
-                prd.Icms.ValorTotal = GetDecimal(valor);
+                prd.IcmsSt.ValorTotal = GetDecimal(valor);
 
             else if (tag.Equals("vBCSTRet"))
                 prd.IcmsSt.RetAntBC = GetDecimal(valor);
