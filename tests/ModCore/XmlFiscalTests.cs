@@ -190,6 +190,15 @@ namespace Enterprise.Tests.ModCore
 				Assert.Equal(8.50m, nfce.Pagamento[1].Valor);
 				Assert.Equal("A VISTA", nfce.Pagamento[0].Tipo);
 			}
+
+			// Layout 4.0: indPag and the payments stand in pag/detPag, and the consumer may go unnamed.
+			Nfce v4 = XmlNfceController.GetByXmlString(Nfce.Replace("<indPag>0</indPag>", "")
+				.Replace("<dest><CPF>52998224725</CPF><xNome>Consumidor</xNome><indIEDest>9</indIEDest></dest>", "")
+				.Replace("<pag><tPag>01</tPag><vPag>20.00</vPag></pag><pag><tPag>03</tPag><vPag>8.50</vPag></pag>",
+					"<pag><detPag><indPag>0</indPag><tPag>01</tPag><vPag>20.00</vPag></detPag><detPag><tPag>03</tPag><vPag>8.50</vPag></detPag></pag>"));
+			Assert.Equal(2, v4.Pagamento.Count);
+			Assert.Equal(8.50m, v4.Pagamento[1].Valor);
+			Assert.Equal("A VISTA", v4.Pagamento[1].Tipo);
 		}
 
 		[Fact]

@@ -90,12 +90,14 @@ namespace Mod_Core.XmlNfce
 		{
 			var ds = ImpArquivo(caminho);
 
-			// The file is opened a second time for the tax pass; this reader is never closed here.
-			var textReader = new XmlTextReader(caminho);
-			textReader.XmlResolver = null;
-			var nfe = CreateNfce(ds, textReader);
-			nfe.CaminhoXml = caminho;
-			return nfe;
+			// The file is opened a second time for the tax pass; this reader is closed when the parse ends.
+			using (var textReader = new XmlTextReader(caminho))
+			{
+				textReader.XmlResolver = null;
+				var nfe = CreateNfce(ds, textReader);
+				nfe.CaminhoXml = caminho;
+				return nfe;
+			}
 		}
 
 		/// <summary>
@@ -136,9 +138,12 @@ namespace Mod_Core.XmlNfce
 			nfe.ValorTotNfe = GetDecimal(dsTotal.Tables["icmstot"].Rows[0]["vNF"].ToString());
 			nfe.Pis.ValorTotal = GetDecimal(dsTotal.Tables["icmstot"].Rows[0]["vPIS"].ToString());
 			nfe.Cofins.ValorTotal = GetDecimal(dsTotal.Tables["icmstot"].Rows[0]["vCOFINS"].ToString());
-			nfe.Destinatario.Razao = ds.Tables["dest"].Rows[0]["xNome"].ToString();
-			// No fantasy name is read for the recipient, so Fantasia repeats the legal name.
-			nfe.Destinatario.Fantasia = ds.Tables["dest"].Rows[0]["xNome"].ToString();
+			if (ds.Tables.Contains("dest") && ds.Tables["dest"].Columns.Contains("xNome"))
+			{
+				nfe.Destinatario.Razao = ds.Tables["dest"].Rows[0]["xNome"].ToString();
+				// No fantasy name is read for the recipient, so Fantasia repeats the legal name.
+				nfe.Destinatario.Fantasia = ds.Tables["dest"].Rows[0]["xNome"].ToString();
+			}
 			if (ds.Tables.Contains("enderdest"))
 			{
 				nfe.Destinatario.Endereco = ds.Tables["enderdest"].Rows[0]["xLgr"].ToString();
@@ -150,13 +155,13 @@ namespace Mod_Core.XmlNfce
 				if (ds.Tables["enderdest"].Columns.Contains("CEP"))
 					nfe.Destinatario.Cep = ds.Tables["enderdest"].Rows[0]["CEP"].ToString();
 			}
-			if (ds.Tables["dest"].Columns.Contains("IE"))
+			if (ds.Tables.Contains("dest") && ds.Tables["dest"].Columns.Contains("IE"))
 				nfe.Destinatario.IE = ds.Tables["dest"].Rows[0]["IE"].ToString();
 
 			nfe.Destinatario.Cnpj = "";
-			if (ds.Tables["dest"].Columns.Contains("CNPJ"))
+			if (ds.Tables.Contains("dest") && ds.Tables["dest"].Columns.Contains("CNPJ"))
 				nfe.Destinatario.Cnpj = ds.Tables["dest"].Rows[0]["CNPJ"].ToString();
-			else if (ds.Tables["dest"].Columns.Contains("CPF"))
+			else if (ds.Tables.Contains("dest") && ds.Tables["dest"].Columns.Contains("CPF"))
 				nfe.Destinatario.Cnpj = ds.Tables["dest"].Rows[0]["CPF"].ToString();
 			string xPed = "";
 			if (ds.Tables.Contains("compra") && ds.Tables["compra"].Columns.Contains("xPed"))
@@ -314,7 +319,13 @@ namespace Mod_Core.XmlNfce
 			string formaPagamento = "";
 			// indPag 0 maps to cash, 1 to term and anything else to other; the same label and
 			// extra info go on every payment row.
-			formaPag = Convert.ToInt32(ds.Tables["ide"].Rows[0]["indpag"].ToString());
+			DataTable tabPag = ds.Tables.Contains("detPag") ? ds.Tables["detPag"] : ds.Tables["pag"];
+			string indPag = "";
+			if (ds.Tables["ide"].Columns.Contains("indpag"))
+				indPag = ds.Tables["ide"].Rows[0]["indpag"].ToString().Trim();
+			else if (tabPag.Columns.Contains("indPag"))
+				indPag = tabPag.Rows[0]["indPag"].ToString().Trim();
+			formaPag = indPag.Length > 0 ? Convert.ToInt32(indPag) : 2;
 			if (ds.Tables.Contains("infAdic") && ds.Tables["infAdic"].Columns.Contains("infCpl"))
 				infoAdicionais = ds.Tables["infAdic"].Rows[0]["infCpl"].ToString();
 
@@ -325,11 +336,11 @@ namespace Mod_Core.XmlNfce
 			else
 				formaPagamento = "OUTROS";
 
-			for (var i = 0; i < ds.Tables["pag"].Rows.Count; i++)
+			for (var i = 0; i < tabPag.Rows.Count; i++)
 			{
-				var tipoPagamento = ds.Tables["pag"].Rows[i]["tPag"].ToString().Trim();
+				var tipoPagamento = tabPag.Rows[i]["tPag"].ToString().Trim();
 
-				var valorPagamento = GetDecimal(ds.Tables["pag"].Rows[i]["vPag"].ToString());
+				var valorPagamento = GetDecimal(tabPag.Rows[i]["vPag"].ToString());
 				pag.Add(new Pagamento()
 				{
 					InfoAdcionais = infoAdicionais,
