@@ -77,6 +77,7 @@ namespace Mod_Core.XmlNfe
         }
     }
 
+    [Serializable]
     public class Emitente
     {
         public int Id { get; set; }
@@ -92,6 +93,7 @@ namespace Mod_Core.XmlNfe
         public string Cep { get; set; }
     }
 
+    [Serializable]
     public class Destinatario
     {
         public int Id { get; set; }
@@ -108,6 +110,7 @@ namespace Mod_Core.XmlNfe
         public string Cep { get; set; }
     }
 
+    [Serializable]
     public class ProdutoNfe
     {
         public string Codigo { get; set; }
@@ -184,6 +187,7 @@ namespace Mod_Core.XmlNfe
         }
     }
 
+    [Serializable]
     public class Tributo
     {
         public string Cst { get; set; }
@@ -193,6 +197,7 @@ namespace Mod_Core.XmlNfe
         public decimal ValorTotal { get; set; }
     }
 
+    [Serializable]
     public class PisCofins : Tributo
     {
         /// <summary>
@@ -205,6 +210,7 @@ namespace Mod_Core.XmlNfe
         public decimal vAliqProd { get; set; }
     }
 
+    [Serializable]
     public class Icms : Tributo
     {
         public string CSOSN { get; set; }
@@ -215,6 +221,7 @@ namespace Mod_Core.XmlNfe
         public decimal CredValorSN { get; set; }
     }
 
+    [Serializable]
     public class IcmsSt : Tributo
     {
         public string Mva { get; set; }
@@ -225,6 +232,7 @@ namespace Mod_Core.XmlNfe
         public decimal RetAntValor { get; set; }
     }
 
+    [Serializable]
     public class Ipi : Tributo
     {
         public string ClassEnquad { get; set; }
@@ -233,6 +241,7 @@ namespace Mod_Core.XmlNfe
         public decimal ValorUnidTributavel { get; set; }
     }
 
+    [Serializable]
     public class Transportadora
     {
         public string Nome { get; set; }
@@ -248,6 +257,7 @@ namespace Mod_Core.XmlNfe
         public int ModalidadeFrete { get; set; }
     }
 
+    [Serializable]
     public class Pagamento
     {
         public string Tipo { get; set; }
@@ -261,6 +271,7 @@ namespace Mod_Core.XmlNfe
         public List<Duplicata> Duplicatas { get; set; }
     }
 
+    [Serializable]
     public class Duplicata
     {
         public DateTime Data { get; set; }
@@ -272,6 +283,7 @@ namespace Mod_Core.XmlNfe
         public string Parcela { get; set; }
     }
 
+    [Serializable]
     public class Lote
     {
         public string Numero { get; set; }
