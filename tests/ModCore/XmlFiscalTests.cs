@@ -162,6 +162,11 @@ namespace Enterprise.Tests.ModCore
 			// The total is the sum of the instalments, not vNF.
 			Assert.Equal(300.50m, prazo.Pagamento.ValorTotal);
 			Assert.Equal("Pedido 77", prazo.Pagamento.InfoAdcionais);
+
+			// Layout 4.0: indPag stands in pag/detPag.
+			NFe v4 = XmlNfeController.GetByXmlString(Nfe("1", "1", "").Replace("<indPag></indPag>", "")
+				.Replace("<infAdic>", "<pag><detPag><indPag>0</indPag><tPag>01</tPag><vPag>300.00</vPag></detPag></pag><infAdic>"));
+			Assert.Equal("A VISTA", v4.Pagamento.Tipo);
 		}
 
 		[Fact]

@@ -103,13 +103,14 @@ namespace Mod_Core.XmlNfe {
         /// </summary>
         public static NFe GetByArquivo(String caminho) {
             DataSet ds = ImpArquivo(caminho);
-            XmlTextReader textReader = new XmlTextReader(caminho);
-            textReader.XmlResolver = null;
+            using (XmlTextReader textReader = new XmlTextReader(caminho)) {
+                textReader.XmlResolver = null;
 
-            NFe result = CreateNfe(ds, textReader);
-            result.CaminhoXml = caminho;
+                NFe result = CreateNfe(ds, textReader);
+                result.CaminhoXml = caminho;
 
-            return result;
+                return result;
+            }
         }
 
 
@@ -263,7 +264,8 @@ namespace Mod_Core.XmlNfe {
                 String valorTag = textReader.Value.ToString().Trim();
                 // trib records which tax group is open, so ambiguous tags such as CST and vBC go
                 // to the right tax.
-                if (tagEncontrada.Equals("ICMS") || tagEncontrada.Equals("PIS") || tagEncontrada.Equals("COFINS") || tagEncontrada.Equals("IPI")) {
+                if (tagEncontrada.Equals("ICMS") || tagEncontrada.Equals("PIS") || tagEncontrada.Equals("COFINS") || tagEncontrada.Equals("IPI")
+                    || tagEncontrada.Equals("II") || tagEncontrada.Equals("PISST") || tagEncontrada.Equals("COFINSST")) {
                     trib = tagEncontrada;
                 }
                 if (impostos && !valorTag.Equals("")) {
@@ -353,8 +355,11 @@ namespace Mod_Core.XmlNfe {
             DataSet dsCobr = new DataSet();
             DataSet dsAudit = new DataSet();
 
-            // indPag is required. 0 maps to A VISTA, 1 to A PRAZO, and anything else to OUTROS.
-            int indPag = Convert.ToInt32(ds.Tables["ide"].Rows[0]["indpag"].ToString());
+            // 0 maps to A VISTA, 1 to A PRAZO, and anything else to OUTROS. From layout 4.0 on,
+            // indPag stands in detPag and may be left out.
+            DataTable tabPag = ds.Tables["ide"].Columns.Contains("indpag") ? ds.Tables["ide"] : ds.Tables["detPag"];
+            String indPagStr = tabPag != null && tabPag.Columns.Contains("indPag") ? tabPag.Rows[0]["indPag"].ToString().Trim() : "";
+            int indPag = indPagStr.Length > 0 ? Convert.ToInt32(indPagStr) : 2;
 
             if (ds.Tables.Contains("infAdic") && ds.Tables["infAdic"].Columns.Contains("infCpl"))
                 pagamento.InfoAdcionais = ds.Tables["infAdic"].Rows[0]["infCpl"].ToString();
@@ -448,9 +453,9 @@ namespace Mod_Core.XmlNfe {
                 prd.Pis.qBCProd = GetDecimal(valor);
             } else if (tag.Equals("vAliqProd") && trib.Trim().Equals("PIS")) {
                 prd.Pis.vAliqProd = GetDecimal(valor);
-            } else if (tag.Equals("pPIS")) {
+            } else if (tag.Equals("pPIS") && trib.Equals("PIS")) {
                 prd.Pis.Aliq = GetDecimal(valor);
-            } else if (tag.Equals("vPIS")) {
+            } else if (tag.Equals("vPIS") && trib.Equals("PIS")) {
                 prd.Pis.ValorTotal = GetDecimal(valor);
             } else if (tag.Equals("CST") && trib.Equals("COFINS")) {
                 prd.Cofins.Cst = valor;
@@ -460,9 +465,9 @@ namespace Mod_Core.XmlNfe {
                 prd.Cofins.qBCProd = GetDecimal(valor);
             } else if (tag.Equals("vAliqProd") && trib.Trim().Equals("COFINS")) {
                 prd.Cofins.vAliqProd = GetDecimal(valor);
-            } else if (tag.Equals("pCOFINS")) {
+            } else if (tag.Equals("pCOFINS") && trib.Equals("COFINS")) {
                 prd.Cofins.Aliq = GetDecimal(valor);
-            } else if (tag.Equals("vCOFINS")) {
+            } else if (tag.Equals("vCOFINS") && trib.Equals("COFINS")) {
                 prd.Cofins.ValorTotal = GetDecimal(valor);
             } else if (tag.Equals("cEnq")) {
                 prd.Ipi.ClassEnquad = valor;
