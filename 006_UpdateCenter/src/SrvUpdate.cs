@@ -115,7 +115,7 @@ namespace UpdateCenter
             string db = "talrerex11";
 
             string usr = "talrerex11";
-            string pass = "<db-password>";
+            string pass = Environment.GetEnvironmentVariable("UPDATECENTER_DB_PASSWORD");
 
             EntityConnectionStringBuilder entity = new EntityConnectionStringBuilder();
 
