@@ -15,7 +15,7 @@ using Xunit;
 namespace Enterprise.Tests.BaseLib
 {
 	/// <summary>
-	/// L2 to L5 and L8: text boxes, grid, date filter, layout themes, buttons and navigation.
+	/// Text boxes, grid, date filter, layout themes, buttons and navigation.
 	/// </summary>
 	[Collection("Telas")]
 	public class ControlesTests

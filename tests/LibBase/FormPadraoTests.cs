@@ -14,7 +14,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace Enterprise.Tests.BaseLib
 {
 	/// <summary>
-	/// L1, L5 and L7: the base form, its dialogs, its start in the background, the progress forms
+	/// The base form, its dialogs, its start in the background, the progress forms
 	/// and the saved state of its controls.
 	/// </summary>
 	[Collection("Telas")]

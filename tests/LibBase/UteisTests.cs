@@ -8,7 +8,7 @@ using Xunit;
 namespace Enterprise.Tests.BaseLib
 {
 	/// <summary>
-	/// L10: decoding, document checks, sharing of expenses and file helpers.
+	/// Decoding, document checks, sharing of expenses and file helpers.
 	/// </summary>
 	public class UteisTests
 	{
