@@ -88,9 +88,9 @@ namespace LibBase.Ambiente
 
                         return connectionStr;
                     case eSGBD.MySql:
-                        string connectionStrMuSql = "Server=" + Servidor + ";Database=" + this.Base + ";Uid=" + Usuario + ";Pwd=" + Senha +
+                        string connectionStrMySql = "Server=" + Servidor + ";Database=" + this.Base + ";Uid=" + Usuario + ";Pwd=" + Senha +
                                           ";Connect Timeout=" + TimeOutConexao + ";";
-                        return connectionStrMuSql;
+                        return connectionStrMySql;
                     default:
                         throw new NotImplementedException("String de conexão para " + Sgbd.ToString() + " ainda não implementada");
                 }

@@ -23,10 +23,10 @@ namespace LibBase.Uteis
             {
                 for (int x = 0; x < numvias; x++)
                 {
-                    Process foo = new Process();
-                    foo.StartInfo.FileName = "AcroRd32.exe";
-                    foo.StartInfo.Arguments = "/p /h \"" + caminho + "\"";
-                    foo.Start();
+                    Process leitor = new Process();
+                    leitor.StartInfo.FileName = "AcroRd32.exe";
+                    leitor.StartInfo.Arguments = "/p /h \"" + caminho + "\"";
+                    leitor.Start();
                     //tempo p/ iniciar o convertedor(caso o gpl tenha que ser iniciado no meio da impressão das vias)
                     Thread.Sleep(7000);
                     // The fixed 7-second wait is the only time the reader gets to send the job
@@ -36,22 +36,22 @@ namespace LibBase.Uteis
             }
             else if (reader == ePDFReader.Sumatra)
             {
-                Process foo = new Process();
-                foo.StartInfo.FileName = "SumatraPDF.exe";
+                Process leitor = new Process();
+                leitor.StartInfo.FileName = "SumatraPDF.exe";
                 // Sumatra receives the copy count in its print settings. For example, numvias 2
                 // becomes "2x".
-                foo.StartInfo.Arguments = "-print-to-default -print-settings " + numvias + "x \"" + caminho + "\"";
-                foo.Start();
+                leitor.StartInfo.Arguments = "-print-to-default -print-settings " + numvias + "x \"" + caminho + "\"";
+                leitor.Start();
             }
             else if (reader == ePDFReader.Foxit)
             {
                 for (int x = 0; x < numvias; x++)
                 {
-                    Process foo = new Process();
-                    foo.StartInfo.FileName = "Reader.exe";
+                    Process leitor = new Process();
+                    leitor.StartInfo.FileName = "Reader.exe";
                     // Foxit gets no copy count, so the reader is started once for each copy.
-                    foo.StartInfo.Arguments = "/p \"" + caminho + "\"";
-                    foo.Start();
+                    leitor.StartInfo.Arguments = "/p \"" + caminho + "\"";
+                    leitor.Start();
                 }
             }
             else
