@@ -40,7 +40,7 @@ namespace LibBase.Controles
 
         private void btSalvar_Click(object sender, EventArgs e)
         {
-            string file = Arquivo.ScalreLiorquivoDialog("Arquivo de texto (*.txt)|*.txt");
+            string file = Arquivo.SalvarArquivoDialog("Arquivo de texto (*.txt)|*.txt");
             // Cancelling the dialog gives an empty name and nothing is written.
             if (String.IsNullOrWhiteSpace(file))
                 return;

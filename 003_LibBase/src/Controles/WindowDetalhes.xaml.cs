@@ -110,7 +110,7 @@ namespace LibBase.Controles
         private void btSalvar_MouseDown(object sender, MouseButtonEventArgs e)
         {
             llBusy = true;
-            string file = Arquivo.ScalreLiorquivoDialog("Arquivo de texto (*.txt)|*.txt");
+            string file = Arquivo.SalvarArquivoDialog("Arquivo de texto (*.txt)|*.txt");
             // Cancelling the dialog gives an empty name: nothing is written and the window stays
             // open.
             if (!String.IsNullOrWhiteSpace(file))

@@ -14,7 +14,7 @@ namespace LibBase.Uteis
         /// Retorna a string do arquivo a ser selecionado(completa com path)
         /// </summary>
         /// <returns></returns>
-        public static string ScalreLiorquivoDialog()
+        public static string SalvarArquivoDialog()
         {
             // This overload sets no filter, so the dialog offers every file type.
             SaveFileDialog sfd = new SaveFileDialog();
@@ -32,14 +32,14 @@ namespace LibBase.Uteis
         /// </summary>
         /// <param name="filtro"></param>
         /// <returns></returns>
-        public static string ScalreLiorquivoDialog(string filtro)
+        public static string SalvarArquivoDialog(string filtro)
         {
-            return ScalreLiorquivoDialog("",  filtro);
+            return SalvarArquivoDialog("",  filtro);
         }
 
-        public static string ScalreLiorquivoDialog(string nomeArquivo, string filtro)
+        public static string SalvarArquivoDialog(string nomeArquivo, string filtro)
         {
-            return ScalreLiorquivoDialog(nomeArquivo, filtro, null);
+            return SalvarArquivoDialog(nomeArquivo, filtro, null);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace LibBase.Uteis
         /// <param name="filtro"></param>
         /// <param name="diretorioInicial"></param>
         /// <returns></returns>
-        public static string ScalreLiorquivoDialog(string nomeArquivo, string filtro, string diretorioInicial)
+        public static string SalvarArquivoDialog(string nomeArquivo, string filtro, string diretorioInicial)
         {
             SaveFileDialog sfd = new SaveFileDialog();
             // A null or nonexistent folder is ignored, and the dialog picks its own starting
