@@ -78,30 +78,30 @@ namespace Mod_Core.Forms.Vendas
                 }
                 Decimal percDesconto = 0M;
                 if (preVendaProd.Valor_Unitario > 0M)
-                    percDesconto = Convert.ToDecimal((object)(preVendaProd.Desconto_unitario / preVendaProd.Valor_Unitario * fatorPercentual));
-                ((DataGridView)this.dtGridProd).Rows.Add(new object[7]
+                    percDesconto = Convert.ToDecimal(preVendaProd.Desconto_unitario / preVendaProd.Valor_Unitario * fatorPercentual);
+                this.dtGridProd.Rows.Add(new object[7]
                 {
-          (object) preVendaProd.produto_grade.cd_grade.Trim(),
-          (object) descricao,
-          (object) preVendaProd.Qtd,
-          (object) preVendaProd.Valor_Unitario,
-          (object) percDesconto,
-          (object) preVendaProd.Desconto_unitario,
-          (object) (preVendaProd.Qtd * preVendaProd.ValorLiquido)
+          preVendaProd.produto_grade.cd_grade.Trim(),
+          descricao,
+          preVendaProd.Qtd,
+          preVendaProd.Valor_Unitario,
+          percDesconto,
+          preVendaProd.Desconto_unitario,
+          preVendaProd.Qtd * preVendaProd.ValorLiquido
                 });
             }
             foreach (PreVendaPgto preVendaPgto in pv.PreVendaPgto)
-                ((DataGridView)this.dtGridPgto).Rows.Add(new object[4]
+                this.dtGridPgto.Rows.Add(new object[4]
                 {
-          (object) preVendaPgto.ds_modalidade.Trim(),
-          (object) preVendaPgto.ValorLiquido,
-          (object) preVendaPgto.ValorDesconto,
-          (object) preVendaPgto.troco
+          preVendaPgto.ds_modalidade.Trim(),
+          preVendaPgto.ValorLiquido,
+          preVendaPgto.ValorDesconto,
+          preVendaPgto.troco
                 });
             // This replaces the title set in the designer, so the same form can show either a
             // pre-sale or a sale.
             this.Text = "Detalhes da pré-venda";
-            ((Control)this.dtGridProd).Select();
+            this.dtGridProd.Select();
         }
 
         /// <summary>
@@ -142,28 +142,28 @@ namespace Mod_Core.Forms.Vendas
                 }
                 Decimal percDesconto = 0M;
                 if (notaVendaProd.valor_unitario > 0M)
-                    percDesconto = Convert.ToDecimal((object)(notaVendaProd.Desconto_unitario / notaVendaProd.valor_unitario * fatorPercentual));
-                ((DataGridView)this.dtGridProd).Rows.Add(new object[7]
+                    percDesconto = Convert.ToDecimal(notaVendaProd.Desconto_unitario / notaVendaProd.valor_unitario * fatorPercentual);
+                this.dtGridProd.Rows.Add(new object[7]
                 {
-          (object) notaVendaProd.produto_grade.cd_grade.Trim(),
-                    (object) descricao,
-          (object) notaVendaProd.qtd,
-          (object) notaVendaProd.valor_unitario,
-          (object) percDesconto,
-          (object) notaVendaProd.Desconto_unitario,
-          (object) notaVendaProd.valor_total
+          notaVendaProd.produto_grade.cd_grade.Trim(),
+                    descricao,
+          notaVendaProd.qtd,
+          notaVendaProd.valor_unitario,
+          percDesconto,
+          notaVendaProd.Desconto_unitario,
+          notaVendaProd.valor_total
                 });
             }
             foreach (NotaVendaPgto notaVendaPgto in pv.NotaVendaPgto)
-                ((DataGridView)this.dtGridPgto).Rows.Add(new object[4]
+                this.dtGridPgto.Rows.Add(new object[4]
                 {
-          (object) notaVendaPgto.ds_modalidade.Trim(),
-          (object) notaVendaPgto.vl_forma,
-          (object) notaVendaPgto.DescontoModalidade,
-          (object) notaVendaPgto.Troco
+          notaVendaPgto.ds_modalidade.Trim(),
+          notaVendaPgto.vl_forma,
+          notaVendaPgto.DescontoModalidade,
+          notaVendaPgto.Troco
                 });
             this.Text = "Detalhes da venda";
-            ((Control)this.dtGridProd).Select();
+            this.dtGridProd.Select();
         }
 
         private void btSair1_Click(object sender, EventArgs e)
