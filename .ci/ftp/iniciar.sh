@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts Debian's pyftpdlib on 127.0.0.1:21 (unless it already runs) with the user and password that
-# the update service (006) hands out, serving /srv/updatecenter-ftp. Fills it with folders that the
+# the update service (UpdateCenter) hands out, serving /srv/updatecenter-ftp. Fills it with folders that the
 # service names: an update for VeldalioInt and for Ceo, and Ceo/Test with none.
 set -e
 raiz=/srv/updatecenter-ftp

@@ -22,7 +22,7 @@ namespace Enterprise.Tests.UpdateCenter
 				File.WriteAllText(Path.Combine(update, "RalsaVik.Domain.dll"), "nova");
 				File.WriteAllText(Path.Combine(update, "AtualizacaoConcluida.dat"), "");
 
-				// The agent first asks the service (at the address 002 forces) for a newer version.
+				// The agent first asks the service (at the address RalsaVik.Domain forces) for a newer version.
 				using (ControllerTests.Hospedar(ControllerTests.Endereco))
 					new UpdateCenterController(dir).AtualizarAgente();
 
