@@ -51,15 +51,12 @@ namespace Enterprise.Tests.RalsaVik
 			Assert.Equal(new[] { 640m, 10m, -100m, -50m }, movs.Select(m => Convert.ToDecimal(m["Valor"])));
 			Assert.Equal(new object[] { 7, 8, null, null }, movs.Select(m => m["IdPlanoConta"]));
 			Assert.Equal("3.01", movs[2]["CdPlanoConta"]);
-		}
 
-		[Fact]
-		public void GetMovDetSysfar_GivesTheShortfallBesideTheCashRegisterAndItsMovements()
-		{
-			string json = Controller(AgenteServico.DbMySql).GetMovDetSysfar(new MovSysRequest {
+			// The other point-of-sale base: the shortfall comes beside the cash register.
+			json = Controller(AgenteServico.DbMySql).GetMovDetSysfar(new MovSysRequest {
 				origem = "caixa", dtIni = new DateTime(2024, 5, 2), dtFim = new DateTime(2024, 5, 2) });
 
-			var movs = new JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(json);
+			movs = new JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(json);
 			Assert.Equal(new[] { "20", "CX_20", "DESP_1" }, movs.Select(m => (string)m["Id"]));
 			Assert.Equal(new[] { -5m, 700m, -100m }, movs.Select(m => Convert.ToDecimal(m["Valor"])));
 			Assert.Equal("QUEBRA DE CAIXA", movs[0]["Descricao"]);
