@@ -357,8 +357,8 @@ namespace Mod_Core.XmlNfe {
 
             // 0 maps to A VISTA, 1 to A PRAZO, and anything else to OUTROS. From layout 4.0 on,
             // indPag stands in detPag and may be left out.
-            DataTable tabPag = ds.Tables["ide"].Columns.Contains("indpag") ? ds.Tables["ide"] : ds.Tables["detPag"];
-            String indPagStr = tabPag != null && tabPag.Columns.Contains("indPag") ? tabPag.Rows[0]["indPag"].ToString().Trim() : "";
+            DataTable tabIndPag = ds.Tables["ide"].Columns.Contains("indpag") ? ds.Tables["ide"] : ds.Tables["detPag"];
+            String indPagStr = tabIndPag != null && tabIndPag.Columns.Contains("indPag") ? tabIndPag.Rows[0]["indPag"].ToString().Trim() : "";
             int indPag = indPagStr.Length > 0 ? Convert.ToInt32(indPagStr) : 2;
 
             if (ds.Tables.Contains("infAdic") && ds.Tables["infAdic"].Columns.Contains("infCpl"))
