@@ -430,7 +430,7 @@ namespace RalsaVik.Domain {
                         }
                         int attempt = 0;
                         int qtdeMax = 50;
-                        if (lst.Dbms.Contains("_Java") || lst.Dbms.Contains("_Delphi"))
+                        if (ms != null && (ms.Contains("_Java") || ms.Contains("_Delphi")))
                             qtdeMax = 100;
                         while (true) {
                             attempt++;
@@ -618,6 +618,14 @@ namespace RalsaVik.Domain {
             var firebird = cmd as FbCommand;
             if (firebird != null) {
                 return new FbDataAdapter(firebird);
+            }
+            var dBase = cmd as OleDbCommand;
+            if (dBase != null) {
+                return new OleDbDataAdapter(dBase);
+            }
+            var odbc = cmd as OdbcCommand;
+            if (odbc != null) {
+                return new OdbcDataAdapter(odbc);
             }
             var pgSql = cmd as NpgsqlCommand;
             if (pgSql != null) {
