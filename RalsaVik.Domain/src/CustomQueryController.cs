@@ -49,7 +49,7 @@ namespace RalsaVik.Domain
         private IDbConnection GetConnection()
         {
             //MySql
-            if (Cliente == eCliente.TorteTra || Cliente == eCliente.TorteTraOnline)
+            if (Cliente == eCliente.TorteTra || Cliente == eCliente.BrilaRel || Cliente == eCliente.TorteTraOnline)
             {
                 return GetConnection("MySql");
             }
@@ -74,7 +74,7 @@ namespace RalsaVik.Domain
                     Cliente == eCliente.TorteTraOnline)
                     modelo = "MySql";
                 else if (Cliente == eCliente.SolvaRen || Cliente == eCliente.Alvevan ||
-                         Cliente == eCliente.Galileu)
+                         Cliente == eCliente.Galileu || Cliente == eCliente.ZenraRix)
                     modelo = "Firebird";
                 else
                     modelo = "SqlServer";

@@ -40,6 +40,21 @@ namespace Enterprise.Tests.RalsaVik
 		}
 
 		[Fact]
+		public void WithoutSgbd_EachCallUsesTheDatabaseItsClientIsNamedFor()
+		{
+			var firebird = new CustomQueryController(eCliente.ZenraRix, AgenteServico.Servidor, AgenteServico.Usuario, AgenteServico.Senha, AgenteServico.DbFirebird);
+			QueryResponse resp = firebird.RunQuery(new QueryRequest { Query = "select produto from vendas order by id" });
+			Assert.Null(resp.Erro);
+			Assert.Equal("SABAO", resp.Rows[0].Values.First());
+
+			var mySql = new CustomQueryController(eCliente.BrilaRel, AgenteServico.Servidor, AgenteServico.Usuario, AgenteServico.Senha, AgenteServico.DbMySql);
+			string json = mySql.GetMovDetSys(new MovSysRequest {
+				origem = "caixa", dtIni = new DateTime(2024, 5, 2), dtFim = new DateTime(2024, 5, 3),
+				idEmpresa = 1, idPlanoAvista = 7, idPlanoQuebraCaixa = 8 });
+			Assert.Equal(4, new JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(json).Count);
+		}
+
+		[Fact]
 		public void GetMovDetSys_GivesTheClosedCashRegisters_WithShortfallAndMovements()
 		{
 			string json = Controller(AgenteServico.DbMySql).GetMovDetSys(new MovSysRequest {
