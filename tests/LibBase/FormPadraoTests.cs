@@ -141,6 +141,17 @@ namespace Enterprise.Tests.BaseLib
 				Assert.True(executou);
 				Assert.True(frm.IsDisposed);
 				Assert.True(dono.Enabled);
+
+				// A method that fails closes the window too, well before this timer would.
+				var falha = new FrmProcessando("Carregando...");
+				var preso = new Timer { Interval = 5000 };
+				preso.Tick += (s, e) => { preso.Stop(); falha.Close(); };
+				preso.Start();
+				falha.Executar(() => { throw new ApplicationException("Base auxiliar não encontrada"); });
+				Assert.True(preso.Enabled);
+				preso.Dispose();
+				Assert.True(falha.IsDisposed);
+				Assert.True(dono.Enabled);
 			});
 
 			Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, threadMetodo);

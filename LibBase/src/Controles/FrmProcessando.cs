@@ -138,12 +138,12 @@ namespace LibBase.Controles
             else if (e.Result != null)
                 exception = (Exception)e.Result;
 
-            // Close and Dispose below are reached only when no exception was captured.
-            if (exception != null)
-                throw exception;
-
+            // The window closes first, so Executar returns to its caller even when the method failed.
             this.Close();
             this.Dispose();
+
+            if (exception != null)
+                throw exception;
         }
 
     }
