@@ -238,7 +238,7 @@ namespace LibBase.Exemplo
             this.txtTotal.Name = "txtTotal";
             this.txtTotal.Size = new System.Drawing.Size(120, 22);
             this.txtTotal.TabIndex = 3;
-            this.txtTotal.Text = "123456";
+            this.txtTotal.Text = "1234.56";
             this.txtTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // cmbSituacao

@@ -91,7 +91,14 @@ namespace Enterprise.Tests.BaseLib
 			Tecla(umaCasa, new KeyPressEventArgs('7'));
 			Assert.Equal("1.7", umaCasa.Text);
 
-			Assert.Equal("1,234.56", new NumericTextBox { Text = "123456" }.Text);
+			// A number set from code keeps its value; a digit typed after it moves the decimals along.
+			var numero = new NumericTextBox { Text = "12.5" };
+			Assert.Equal("12.50", numero.Text);
+			Assert.Equal("100.00", new NumericTextBox { Text = "100" }.Text);
+			numero.Text = "1234.56";
+			numero.SelectionStart = numero.Text.Length;
+			numero.SelectedText = "7";
+			Assert.Equal("12,345.67", numero.Text);
 		}
 
 		private static DtGridPadrao Grid()

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -27,6 +28,18 @@ namespace LibBase.Controles
 
         private char DecimalSeparador { get; set; }
 
+        /// <summary>
+        /// A number set from code keeps its value: "12.5" is shown as "12.50", not "1.25".
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                decimal numero;
+                base.Text = decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out numero) ? numero.ToString("N" + DecimalCasas, CultureInfo.InvariantCulture) : value;
+            }
+        }
 
         private string FormatText()
         {
@@ -70,7 +83,7 @@ namespace LibBase.Controles
         {
             // Setting Text inside OnTextChanged raises the event again; the second pass gives the
             // same string, so the recursion stops there.
-            this.Text = FormatText();
+            base.Text = FormatText();
             // Puts the caret at the end, since reformatting would otherwise move it to the start.
             this.Select(this.Text.Length, 0);
             base.OnTextChanged(e);
