@@ -371,32 +371,31 @@ namespace LibBase.Controles
                     campoPesquisa = "titulo";
                     linhas = PesquisarCntReceber(campoPesquisa, valorPesquisa, false);
                     break;
-                // From here down, the calls pass true, so the code is matched with LIKE and a
-                // trailing %. For example, "12" also finds "120", and the first row the database
-                // returns is the one kept.
+                // The city is matched by its name's start with LIKE and a trailing %, and the
+                // first row the database returns is the one kept.
                 case ePesqPadrao.IbgeResumida:
                     campoPesquisa = "dmunicipio";
                     linhas = PesquisarIbgeResumida(campoPesquisa, valorPesquisa, true);
                     break;
                 case ePesqPadrao.Plano_Contas:
                     campoPesquisa = "CD_CONTA";
-                    linhas = PesquisarPlano_Contas(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarPlano_Contas(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Representante:
                     campoPesquisa = "CD_REPRESENTANTE";
-                    linhas = PesquisarRepresentante(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarRepresentante(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Tributacao:
                     campoPesquisa = "id_tributacao";
-                    linhas = PesquisarTributacao(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarTributacao(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Trib_pis:
                     campoPesquisa = "id_tribpis";
-                    linhas = PesquisarTrib_PIS(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarTrib_PIS(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Trib_confins:
                     campoPesquisa = "id_tribcofins";
-                    linhas = PesquisarTrib_COFINS(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarTrib_COFINS(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Marca:
                     campoPesquisa = "cd_marca";
@@ -502,31 +501,29 @@ namespace LibBase.Controles
                     campoPesquisa = "EstoqueHistoricoId";
                     linhas = PesquisarEstoqueHistorico(campoPesquisa, valorPesquisa, false);
                     break;
-                // These calls pass true, so the id is matched with LIKE and a trailing %: id "5"
-                // also matches "50" and "512", and the first row returned is kept.
                 case ePesqPadrao.IbgeResumida:
                     campoPesquisa = "IBGERESUMIDAID";
-                    linhas = PesquisarIbgeResumida(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarIbgeResumida(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Plano_Contas:
                     campoPesquisa = "CONTASID";
-                    linhas = PesquisarPlano_Contas(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarPlano_Contas(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Representante:
                     campoPesquisa = "RepresentanteId";
-                    linhas = PesquisarRepresentante(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarRepresentante(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Tributacao:
                     campoPesquisa = "id_tributacao";
-                    linhas = PesquisarTributacao(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarTributacao(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Trib_pis:
                     campoPesquisa = "id_tribpis";
-                    linhas = PesquisarTrib_PIS(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarTrib_PIS(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Trib_confins:
                     campoPesquisa = "id_tribcofins";
-                    linhas = PesquisarTrib_COFINS(campoPesquisa, valorPesquisa, true);
+                    linhas = PesquisarTrib_COFINS(campoPesquisa, valorPesquisa, false);
                     break;
                 case ePesqPadrao.Marca:
                     campoPesquisa = "marcaId";
